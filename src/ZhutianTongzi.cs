@@ -1,0 +1,194 @@
+using UnityEngine;
+using System.Collections;
+
+public class ZhutianTongzi : BasicBoss {
+
+    public BossView scriptBossView=null;
+
+	// Use this for initialization
+    void Awake()
+    {
+        UniqueBoss();
+    }
+
+    /// <summary>
+    /// A respawned instance runs UniqueBoss and Start again, so its life and skill lists are reset.
+    /// </summary>
+    void OnSpawned()
+    {
+        UniqueBoss();
+        Start();
+    }
+	
+	void Start () {
+        // Low quality settings disable the movement effect and drop the reference, so later null
+        // checks skip it.
+        if (null != ins.effectBossMove)
+        {
+            ins.EffectBossMove(false);
+            if (GodBLL.quality<=QuailtyType.LOW)
+            {
+                ins.effectBossMove.SetActive(false);
+                ins.effectBossMove=null;
+            }
+        }
+
+		fBossLife = fBossMaxLife;
+
+        animatorManager = transform.FindChild("shudun").GetComponent<BossAnimator>();
+
+        fsSkills = transform.FindChild("skill").GetComponents<FarStrikeSkill>();
+        fnSkills = transform.FindChild("skill").GetComponents<FarNormalSkill>();
+        msSkills = transform.FindChild("skill").GetComponents<MeleeStrikeSkill>();
+        mnSkills = transform.FindChild("skill").GetComponents<MeleeNormalSkill>();
+        myAI = transform.FindChild("skill").GetComponent<BossAI>();
+
+        // The boss body stays hidden after setup, and the boss-view UI appears one second later.
+        bossObject = transform.FindChild("shudun").gameObject;
+        bossObject.SetActive(false);
+
+        //showing the boss view
+        ShowView();
+
+        base.Start();
+    }
+
+
+    public void ShowView()
+    {
+        StartCoroutine(ShowBossViewMethod());
+    }
+
+    IEnumerator ShowBossViewMethod()
+    {
+        yield return new WaitForSeconds(1.0f);
+        if (null != scriptBossView)
+        {
+            scriptBossView.gameObject.SetActive(true);
+        }
+    }
+
+
+	void Update () {
+		if (!IsActive()) {
+			return;
+		}
+		if (GameMainBLL.isPauseAllExceptHero) {
+			return;
+		}
+		if (Time.timeScale == 0) {
+			return;
+		}
+		UpdateBossPosition();
+	}
+
+	
+	/**
+	 * 销毁己方所有car
+	 */
+	public override void DestroyCars ()
+	{
+        if (null != scriptBossView)
+        {
+            scriptBossView.KnockFly();
+        }
+	}
+
+	/**
+	 * 被击后无能状态结束。
+	 */
+	public override void BeijiEnd ()
+	{
+		ChangeAnimator (Enum_BossAnimatorState.idle);
+		myAI.IncompleteReset ();
+	}
+
+	
+	/// <summary>
+	/// The search starts at a random skill and wraps around until it finds one that is not cooling
+	/// down. For example, with 3 skills and a start of 2, the order is 2, 0, 1. It returns false
+	/// when the type has no skills or all of them are cooling down.
+	/// </summary>
+	public bool CastSkill(Enum_BossSkillType skillType){
+		//gonna randomly pick one skill and go
+		BossSkill[] possibleSkills = GetSkillsByType (skillType);
+		if (possibleSkills.Length == 0) {
+			return false;		
+				}
+		int firstSkill = Random.Range (0, possibleSkills.Length);
+		for (int i=0; i<possibleSkills.Length; ++i) {
+
+			if (!possibleSkills [(firstSkill + i)%possibleSkills.Length].IsInCoolDown ()) {
+					eCurSkillType = skillType;
+					nSkillIndex = (firstSkill + i)%possibleSkills.Length;
+				possibleSkills [(firstSkill + i)%possibleSkills.Length].CastSkill ();
+					return true;
+				}
+		}
+		return false;
+
+	}
+
+	
+	public override void ChangeAnimator (Enum_BossAnimatorState eState)
+	{
+		Enum_ZhutianAnimatorState eZtState = GetZhutianAnimatorState (eState);
+		animatorManager.ChangeAnimatorState ((int)eZtState);
+	}
+
+	/// <summary>
+	/// Any other state is logged and falls back to idle.
+	/// </summary>
+	private Enum_ZhutianAnimatorState GetZhutianAnimatorState(Enum_BossAnimatorState eState)
+	{
+		switch (eState) {
+		
+		case Enum_BossAnimatorState.idle:
+			return Enum_ZhutianAnimatorState.idle;
+		case Enum_BossAnimatorState.bossShow:
+			return Enum_ZhutianAnimatorState.bossShow;
+		case Enum_BossAnimatorState.attacked:
+			return Enum_ZhutianAnimatorState.attacked;
+		case Enum_BossAnimatorState.dead:
+			return Enum_ZhutianAnimatorState.dead;
+
+		default:
+			Debug.Log("这尼玛绝逼搞错了，程序员快来查查");
+			return Enum_ZhutianAnimatorState.idle;
+
+		}
+	}
+
+	public override void ChangeAnimator_DoAttack (int iState)
+	{
+		animatorManager.ChangeAnimatorState (iState);
+	}
+
+	public override void LoadEffect_chuchang ()
+	{
+        string strEffectName = "BOSS_ZTTZ_chuchang";
+        // The intro effect is parented to the boss and zeroed locally, so it plays at the boss and
+        // follows it.
+        GameObject chucahngEffObj = Resources.Load("Prefabs/Effect/" + strEffectName) as GameObject;
+        GameObject obj = Object.Instantiate(chucahngEffObj, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+        obj.transform.parent = this.transform;//在层级位置设置为目标物体的子物体
+        obj.transform.localPosition = Vector3.zero;
+        obj.transform.localRotation = Quaternion.identity;
+	}
+
+    public override void LoadEffect_Ultimate()
+    {
+        Transform effect = EffectManager.LoadEffect("BOSS_ZTTZ_Ultimate", transform);
+        effect.localPosition = Vector3.zero;
+        effect.localRotation = Quaternion.identity;
+        effect.localScale = new Vector3(1, 1, 1);
+    }
+
+    public override void LoadText_Ultimate()
+    {
+        // The skill text is parented to the boss camera, so it shows in the intro camera's view.
+        Transform effect = EffectManager.LoadEffect("SkillText_ZTTZ_0", GameMainBLL.instance.bossCamera.transform);
+        effect.localPosition = Vector3.zero;
+        effect.localRotation = Quaternion.identity;
+    }
+}
