@@ -1,9 +1,5 @@
 using System;
-using com.game.module.core;
-using com.game.utils;
-using com.game.Public.Confirm;
 using dradevan.Tools;
-using Channel;
 using UnityEngine;
 
 

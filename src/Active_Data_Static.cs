@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using System;
-using Channel;
 using UnityEngine;
 using dradevan.Item;
-using com.game.module.core;
-using com.game.utils;
-using com.game.data;
 
 
 public class Active_Data_Static {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using YRGI;
 using dradevan.Tools;
 using dradevan.Item;
 using System;

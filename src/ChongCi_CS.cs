@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using dradevan.Item;
-using com.welrovo.framework;
 using dradevan.Tools;
 using dradevan.framework;
 using System.Collections.Generic;

@@ -1,15 +1,11 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Collection.CircularArray;
 using CollectData;
 using System;
-using Assets.Scripts.Utility;
 using dradevan.Tools;
 using dradevan.framework;
-using dradevan.Tools.Recognizer.Structs;
 using PointCloudGestureRecognizer;
-using dradevan.Role;
 
 public class GameMainBLL : ParentBLL
 {

@@ -4,9 +4,7 @@ using System.Reflection;
 using System.Collections;
 using System.Collections.Generic;
 using System;
-using dradevan.Arpg;
 using dradevan.Item;
-using dradevan.Arpg.Enumer;
 using dradevan.Tools;
 using dradevan.Tools.android;
 

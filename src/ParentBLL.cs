@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using bll.base20140113;
 using System.IO;
 using System;
 using dradevan.Item;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using dradevan;
-using dradevan.Design;
 using dradevan.framework;
 using dradevan.Tools;
 

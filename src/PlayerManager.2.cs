@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using dradevan.Item;
-using dradevan.Battle;
 using dradevan.Tools;
-using dradevan.Collection;
 using dradevan;
 using dradevan.framework;
 /// <summary>

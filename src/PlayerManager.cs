@@ -7,7 +7,6 @@ using LuaInterface;
 using dradevan.Tools;
 using dradevan.framework;
 using dradevan.Item;
-using dradevan.UI;
 
 /// <summary>
 /// 玩家控制脚本

@@ -1,10 +1,7 @@
 using UnityEngine;
 using dradevan;
 using dradevan.Tools;
-using Debuger;
 using dradevan.Tools.android;
-using dradevan.Tools.CustomAttributes;
-using dradevan.Tools.ResManager;
 
 public class SE_DragRootManager:MonoBehaviour
 {

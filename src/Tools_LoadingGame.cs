@@ -4,7 +4,6 @@ using PathologicalGames;
 
 using LuaInterface;
 using dradevan;
-using dradevan.Model;
 using dradevan.Tools;
 using dradevan.Road;
 

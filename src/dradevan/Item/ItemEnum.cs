@@ -1,9 +1,6 @@
 #region
 
-using Pathfinding.Serialization.JsonFx;
 using UnityEngine;
-using dradevan.Battle;
-using dradevan.Character;
 using dradevan.Event;
 using dradevan.Tools;
 

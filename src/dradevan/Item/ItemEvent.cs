@@ -5,9 +5,7 @@ using System.Linq;
 using UnityEngine;
 using JetBrains.Annotations;
 using dradevan;
-using dradevan.Character;
 using dradevan.Event;
-using Dradevan.Static;
 
 #endregion
 

@@ -1,0 +1,25 @@
+// Starts a fresh player (the start's own boot) in a folder of its own for each test.
+using System;
+using System.IO;
+using UnityPlayer;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+	public abstract class PlayerTest : IDisposable
+	{
+		protected readonly string dir = Path.Combine(Path.GetTempPath(), "player-test-" + Guid.NewGuid().ToString("N"));
+
+		protected void Boot(int frames = 100000)
+		{
+			Player.Boot(new PlayerOptions { PlayerDir = dir, Frames = frames });
+		}
+
+		public virtual void Dispose()
+		{
+			try { Directory.Delete(dir, true); } catch (IOException) { }
+		}
+	}
+}
