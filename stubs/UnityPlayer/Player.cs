@@ -137,6 +137,14 @@ namespace UnityPlayer
 				case "click":
 					Click(line.Substring(line.IndexOf(' ') + 1).Trim());
 					break;
+				case "drag":
+					GameObject dragged = Find(w[1]);
+					if (dragged == null) throw new ArgumentException("drag: no active object at " + w[1]);
+					UICamera.Press(dragged, true);
+					UICamera.Drag(dragged, new Vector2(Num(w[2]), Num(w[3])));
+					UICamera.Press(dragged, false);
+					PlayerLoop.Step();
+					break;
 				case "back":
 					UnityEngine.Input.FeedKey(KeyCode.Escape);
 					PlayerLoop.Step();
@@ -166,14 +174,12 @@ namespace UnityPlayer
 			PlayerLoop.Step();
 		}
 
-		/// <summary>A click on the object at a path of names from a root object, sent as the UI would send it.</summary>
+		/// <summary>A click on the object at a path of names from a root object, carried by the UI camera as NGUI does.</summary>
 		public static void Click(string path)
 		{
 			GameObject target = Find(path);
 			if (target == null) throw new ArgumentException("click: no active object at " + path);
-			target.SendMessage("OnPress", true);
-			target.SendMessage("OnPress", false);
-			target.SendMessage("OnClick");
+			UICamera.Click(target);
 			PlayerLoop.Step();
 		}
 
