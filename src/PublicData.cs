@@ -123,9 +123,9 @@ public class PublicData : EncryptionData
     public Hashtable tableHappyEndlessExpandData = new Hashtable();
 
     //任务存储区
-    public List<MissionOther_Node_33> list_Mission_Other = new List<MissionOther_Node_33>();
+    public List<MissionOther_Node> list_Mission_Other = new List<MissionOther_Node>();
 
-    public MissionOther_Node_33[] missionOther;
+    public MissionOther_Node[] missionOther;
 
     public StageStar_Node StageStar_Node_Teach;
 

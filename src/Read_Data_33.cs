@@ -651,7 +651,7 @@ public class Read_Data_33
 
         for (int i = 0; i < num_Row; i++)
         {
-            MissionOther_Node_33 node = new MissionOther_Node_33();
+            MissionOther_Node node = new MissionOther_Node();
             node.str_MissionId = data[i, 0];
             node.str_MissionType = data[i, 3];
             node.str_TextShow = data[i, 4];
@@ -670,7 +670,7 @@ public class Read_Data_33
             // The builder is shared across rows, so it must be emptied here before the next row.
             sb.Remove(0, sb.Length);
             node.enumType = data[i, 2];
-            node.enum_finshed_type = MissionOther_Node_33.Enum_Finshed_Type.None;
+            node.enum_finshed_type = MissionOther_Node.Enum_Finshed_Type.None;
             node.strIndex = data[i, 6];
             GodBLL.publicData.list_Mission_Other.Add(node);
         }
