@@ -174,7 +174,7 @@ public class dradevan_Tools_LuaToolsWrap
 	static int CallSdk_YouXiJiDi_Quit(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 0);
-		dradevan.Tools.LuaTools.CallSdk_YouXiJiDi_Quit();
+		dradevan.Tools.LuaTools.CallSdk_AllaLor_Quit();
 		return 0;
 	}
 	

@@ -877,7 +877,7 @@ public class dradevan_Tools_android_AndroidManagerWrap
 		LuaScriptMgr.CheckArgsCount(L, 2);
 		dradevan.Tools.android.AndroidManager obj = (dradevan.Tools.android.AndroidManager)LuaScriptMgr.GetUnityObjectSelf(L, 1, "dradevan.Tools.android.AndroidManager");
 		System.String arg0 = LuaScriptMgr.GetLuaString(L, 2);
-		obj.ReceiveData_SongGe_PushType(arg0);
+		obj.ReceiveData_DormeTec_PushType(arg0);
 		return 0;
 	}
 
@@ -887,7 +887,7 @@ public class dradevan_Tools_android_AndroidManagerWrap
 		LuaScriptMgr.CheckArgsCount(L, 2);
 		dradevan.Tools.android.AndroidManager obj = (dradevan.Tools.android.AndroidManager)LuaScriptMgr.GetUnityObjectSelf(L, 1, "dradevan.Tools.android.AndroidManager");
 		System.String arg0 = LuaScriptMgr.GetLuaString(L, 2);
-		obj.ReceiveData_SongGe(arg0);
+		obj.ReceiveData_DormeTec(arg0);
 		return 0;
 	}
 
