@@ -21,8 +21,8 @@ namespace LuaInterface
 	}
 
 	/// <summary>
-	/// A Lua error raised from C#. The trampoline every registered C# function runs in turns it into a Lua
-	/// error once it has left its catch block, so no managed frame is jumped over.
+	/// A Lua error raised from C#. The trampoline every registered C# function runs in catches it and hands the
+	/// message back to Lua, which raises the error there, so no Lua error jumps over a managed frame.
 	/// </summary>
 	public class LuaException : Exception
 	{
