@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System;
 using UnityEngine;
 using dradevan.Item;
+using dradevan.Tools;
 
 
 public class Active_Data_Static {

@@ -650,7 +650,7 @@ public class BuffManager {
         DestroyPoolItem(EffectManager.strPoolName, ref transEffectPowerUp);
         PlayerManager.ins.RecoverPlayerSpeed();
     }
-    public void RestoreSpeed(List<object> listParam)
+    public void RestoreSpeed(List<object> listParam = null)
     {
         PlayerManager.ins.playerBuff.bSpeedUp = false;
         PlayerManager.ins.RecoverPlayerSpeed();

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using CollectData;
 using System;
 using dradevan.Tools;
 using dradevan.framework;

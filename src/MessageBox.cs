@@ -1,7 +1,6 @@
 using UnityEngine;
 using dradevan.Tools;
 using System.Collections.Generic;
-using SomeCode;
 
 //不需要import
 public class MessageBox : MonoBehaviour
@@ -535,7 +534,7 @@ public class MessageBox : MonoBehaviour
     }
 
 
-    public static Transform ShowMessageBox(Enum_Type type, string info, ButtonYesEvent1 yesEvent, ButtonNoEvent1 noEvent)
+    public static Transform ShowMessageBox(Enum_Type type, string info, ButtonYesEvent1 yesEvent, ButtonNoEvent1 noEvent = null)
     {
         return ShowMessageBox(type, info, yesEvent, noEvent, false);
     }

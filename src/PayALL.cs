@@ -152,7 +152,7 @@ public class PayALL
     /// <param name="ID_SomeCode">计费类型（我的冲客的各种冲客）</param>
     /// <param name="callBack"></param>
     /// <param name="callBack_Fail"></param>
-    public static void Pay_New(SomeCode.Enum_PayCodeType ID_SomeCode, CallBack callBack, CallBack_Fail callBack_Fail)
+    public static void Pay_New(SomeCode.Enum_PayCodeType ID_SomeCode, CallBack callBack, CallBack_Fail callBack_Fail = null)
     {
         // Clears every callback and stored code first, so a new purchase never fires callbacks
         // left from an earlier one; OnCallBack_Refresh must be set after this call.
@@ -180,7 +180,7 @@ public class PayALL
     /// </summary>
     /// <param name="ID_SomeCode"></param>
     /// <param name="callBack"></param>
-    public static void Pay_New_ZuanShi(SomeCode.Enum_PayCodeType ID_SomeCode, CallBack callBack, CallBack_Fail callBack_Fail)
+    public static void Pay_New_ZuanShi(SomeCode.Enum_PayCodeType ID_SomeCode, CallBack callBack, CallBack_Fail callBack_Fail = null)
     {
         Init_Null();
         if (ID_SomeCode != SomeCode.Enum_PayCodeType.None)

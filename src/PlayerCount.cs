@@ -274,7 +274,7 @@ public class PlayerCount : MonoBehaviour
  
 
 
-    public void AddOtherCount(CollectData.Enum_CountType type, int delta)
+    public void AddOtherCount(CollectData.Enum_CountType type, int delta = 1)
     {
         for (int i = listUpdate.Count, listIndex = 0; listIndex < i; listIndex++)
         {

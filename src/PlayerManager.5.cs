@@ -570,7 +570,7 @@ public partial class PlayerManager : MonoBehaviour
         SetPlayerInput(false);
     }
 
-    public void ShowWin(float delayTime)
+    public void ShowWin(float delayTime = 0f)
     {
         ChangePlayerSpeedType(Enum_PlayerSpeedState.nomove);
 

@@ -351,7 +351,7 @@ public partial class PlayerManager : MonoBehaviour
         }
         AutoAddAnger(delta);
     }
-    private void AddAnger(float delta,bool showInfo)
+    private void AddAnger(float delta,bool showInfo = true)
     {
         // Only gains are refused when the meter is full. Losses still apply.
         if (delta > 0 && IsAngerFull())

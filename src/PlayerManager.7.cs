@@ -852,7 +852,7 @@ public partial class PlayerManager : MonoBehaviour
 	/// Keeps the ground solid by rescheduling itself every 0.5 s while charge running lasts; the
 	/// chain stops on the first check after it ends.
 	/// </summary>
-	public void SolidWater(List<object> nothing)
+	public void SolidWater(List<object> nothing = null)
 	{
 		if (playerBuff.bChargeRunning)
 		{

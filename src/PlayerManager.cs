@@ -199,7 +199,6 @@ public partial class PlayerManager : MonoBehaviour
     [HideInInspector]
     int iCombat = 0;
     //--------------死斗状态------------0表示未进入死斗：1表示进入死斗--------//
-    public delegate void ShowCombat_delegate(bool bShow);
     public ShowCombat_delegate ShowCombat = null;
     //-------------死斗状态----------
 
@@ -284,16 +283,6 @@ public partial class PlayerManager : MonoBehaviour
     #endregion
     //玩家跳跃下落阶段
     #region  重力
-    private enum Enum_JumpSection
-    {
-        eNone,
-        eFirstSpeed,
-        eFirstGrav,
-        eRiseSecondSpeed,
-        eRiseSecondGrav,
-        eRiseThirdSpeed,
-        eFallFourthSpeed
-    }
     public float fFirstHeight = 4.5f;
     float fGrav1 = 0;
     public float fTime1 = 0.3f;

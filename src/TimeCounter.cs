@@ -206,7 +206,7 @@ public class TimeCounter : MonoBehaviour
 	/// The timer is reset only when needTime exceeds the time left. A missing key gives 0 left, so
 	/// a new timer is made.
 	/// </summary>
-	public static int SetTimeWhenGreaterThanReleaseTime(int key, float needTime, TimeData.TimeOut delegateEvent, List<object> listParam, bool needPause)
+	public static int SetTimeWhenGreaterThanReleaseTime(int key, float needTime, TimeData.TimeOut delegateEvent, List<object> listParam = null, bool needPause = true)
 	{
 		float releaseTime = GetReleaseTime(key);
 		if (needTime > releaseTime)
@@ -220,7 +220,7 @@ public class TimeCounter : MonoBehaviour
 	/// needTime below 0.00001 returns key unchanged, which is -1 by default. An existing key
 	/// extends that timer and replaces its callback. needPause and name are then ignored.
 	/// </summary>
-	public static int AddTimeData(float needTime, TimeData.TimeOut delegateEvent, List<object> listParam, bool needPause, string name = null, int key = -1)
+	public static int AddTimeData(float needTime, TimeData.TimeOut delegateEvent, List<object> listParam = null, bool needPause = true, string name = null, int key = -1)
 	{
 		//时间太短的，直接忽略
 		if (needTime < 0.00001f)
@@ -322,7 +322,7 @@ public class TimeCounter : MonoBehaviour
 		}
 		return target;
 	}
-	public static int SetTimeData(int key, float needTime, TimeData.TimeOut delegateEvent, List<object> listParam, bool needPause)
+	public static int SetTimeData(int key, float needTime, TimeData.TimeOut delegateEvent, List<object> listParam = null, bool needPause = true)
 	{
 		//时间太短的，直接忽略
 		if (needTime < 0.00001f)

@@ -106,6 +106,7 @@ public enum Enum_Effect_DanMu_UI {
     Eff_DanMu_Center_jiansu = 29,
     Eff_DanMu_Timelitle = 30,
     Eff_DanMu_TimesOut = 31,
+    Eff_DanMu_Center_JiYiXunLian = 32,
 }
 public enum Enum_EnemyAnimatorState {
     idle = 0,
@@ -153,6 +154,7 @@ public enum Enum_LegOnlyLayerState {
     left = 2,
     right = 3,
     None = 4,
+    Normal = idle,
 }
 public enum Enum_NormalCameraState {
     normal = 0,
@@ -721,6 +723,7 @@ public enum Enum_StageMode {
     欢乐无尽 = 5,
     手势模式 = 6,
     倒计时模式 = 7,
+    故事模式 = 普通关卡,
 }
 public enum Enum_StageScoreGrade {
     C = 0,
@@ -747,6 +750,7 @@ public enum Enum_StartGame_Effect {
     能量双倍 = 4,
     冲客开局 = 5,
     Length = 6,
+    无 = None,
 }
 public enum Enum_TanMuType {
     BossWarning = 0,
@@ -775,6 +779,7 @@ public enum Enum_TeachDialogType {
     UseXingYunShouHu = 11,
     GestureShiJian = 12,
     GestureQiqiu = 13,
+    None = -1,
 }
 public enum Enum_TeachGroup {
     UpgradeHero = 0,
@@ -832,6 +837,7 @@ public enum Enum_VerticalMoveState {
 public enum Enum_ViewModel {
     Base = 0,
     HuanJing = 1,
+    Main = Base,
 }
 public enum Enum_WinType {
     Base = 0,

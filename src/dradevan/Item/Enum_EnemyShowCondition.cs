@@ -10,5 +10,6 @@ namespace dradevan.Item
         None,
         QingJia,//穿轻甲才出现
         ZhongJia,//穿重甲才出现
+        MoRen = None,
     }
 }

@@ -23,5 +23,6 @@ namespace dradevan.Item
         RefreshPointZS,//道具生成点(已释放)
         ZhangAi_Gesture,//需要滑动操作的障碍
         CameraPath,//摄影机轨道
+        LuoXuan,
     }
 }

@@ -14,5 +14,6 @@ namespace dradevan.Item
         面向角色,
         左,
         右,
+        Forward = 角色同方向,
     }
 }

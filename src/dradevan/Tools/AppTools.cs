@@ -730,7 +730,7 @@ namespace dradevan.Tools
         /// <param name="isMainAsset"></param>
         /// <param name="strObjName"></param>
         /// <returns></returns>
-        public static GameObject CreateObjectFromBundle(string bundleName, bool isMainAsset, string strObjName)
+        public static GameObject CreateObjectFromBundle(string bundleName, bool isMainAsset, string strObjName = null)
         {
             GameObject retObject = null;
             UnityEngine.Object orginalObject = null;

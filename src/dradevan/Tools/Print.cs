@@ -15,7 +15,7 @@ namespace dradevan.Tools
 		{
 		}
 
-		public static void coutForce(string info, Enum_Cout_Type type, Enum_Author author, string color = null)
+		public static void coutForce(string info, Enum_Cout_Type type = Enum_Cout_Type.Info, Enum_Author author = Enum_Author.BJ, string color = null)
 		{
 			// Colour tags are added only for a non-empty colour, so a null or empty colour logs
 			// the plain text without an empty tag pair.

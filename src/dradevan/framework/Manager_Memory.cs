@@ -163,7 +163,7 @@ namespace dradevan.framework
         /// A normal release subtracts one use. A forced release keeps subtracting down to zero. In
         /// both cases the bundle is only marked, and CheckResReleaseState does the unloading.
         /// </summary>
-        public void ReleaseRes(string name, bool forceRelease)
+        public void ReleaseRes(string name, bool forceRelease = false)
         {
             if (string.IsNullOrEmpty(name))
             {
