@@ -76,6 +76,9 @@ namespace PathologicalGames
 		/// <summary>The name in PoolManager.Pools; the object's name when left empty.</summary>
 		public string poolName = "";
 
+		/// <summary>The prefabs the pool serves by name, as its prefab sets them up.</summary>
+		public List<Transform> prefabList = new List<Transform>();
+
 		readonly Dictionary<string, Transform> prefabsByName = new Dictionary<string, Transform>();
 		readonly List<Transform> spawnedList = new List<Transform>();
 		readonly Dictionary<Transform, Transform> prefabOfInstance = new Dictionary<Transform, Transform>();
@@ -93,6 +96,10 @@ namespace PathologicalGames
 		void Awake()
 		{
 			if (string.IsNullOrEmpty(poolName)) poolName = name;
+			foreach (Transform prefab in prefabList)
+			{
+				if (prefab != null) prefabsByName[prefab.name] = prefab;
+			}
 			PoolManager.Pools.Add(this);
 		}
 
