@@ -562,7 +562,7 @@ public class GameUIRootBLL : MonoBehaviour
         return t;
     }
 
-    public Transform ShowUIEffect_WithAnchor(string name, Vector3 localPosition, Vector3 localScale, UIAnchor.Side eSide)
+    public Transform ShowUIEffect_WithAnchor(string name, Vector3 localPosition, Vector3 localScale, UIAnchor.Side eSide = UIAnchor.Side.Center)
     {
         GameObject parent = null;
         switch (eSide)

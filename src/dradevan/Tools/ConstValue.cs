@@ -59,6 +59,17 @@ namespace dradevan.Tools
 		}
 		#endregion
 
+		#region Buff
+		/// <summary>
+		/// How long a buff lasts: the time Lua gives for the item of the same name as the effect.
+		/// </summary>
+		public static float GetBuffData(dradevan.Item.Enum_ItemSingleEffect effect)
+		{
+			dradevan.Item.Enum_ItemID itemID = (dradevan.Item.Enum_ItemID)System.Enum.Parse(typeof(dradevan.Item.Enum_ItemID), effect.ToString());
+			return AppTools.GetBuffTimeFromLua((int)itemID);
+		}
+		#endregion
+
 		#region 状态
 		public static bool isHideUI = false;
 		public static bool isInGame = false;

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// A boss skill cast close to the hero, a normal attack (the kind BasicBoss asks for by Enum_BossSkillType); the
+/// behaviour is BossSkill's or a subclass's.
+/// </summary>
+public class MeleeNormalSkill : BossSkill
+{}
