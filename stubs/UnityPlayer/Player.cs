@@ -62,7 +62,7 @@ namespace UnityPlayer
 			FirstScene.Build();
 		}
 
-		/// <summary>The APK's assets: the project's StreamingAssets, copied as the build would pack them.</summary>
+		/// <summary>The APK's assets: the project's StreamingAssets, with HotData packed as the game's build did.</summary>
 		static void LayOut(string assets, string apk)
 		{
 			if (Directory.Exists(apk)) Directory.Delete(apk, true);
@@ -73,10 +73,12 @@ namespace UnityPlayer
 			foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
 			{
 				string rel = Path.GetRelativePath(source, file);
+				if (rel.Split(Path.DirectorySeparatorChar)[0] == "HotData") continue;
 				string dest = Path.Combine(target, rel);
 				Directory.CreateDirectory(Path.GetDirectoryName(dest));
 				File.Copy(file, dest, true);
 			}
+			HotData.Pack(Path.Combine(source, "HotData"), Path.Combine(target, "HotData"), HotData.ShippedVersion);
 		}
 
 		/// <summary>Runs the input script, then frames until the game quits or the limit is reached.</summary>
