@@ -33,7 +33,8 @@ public class ObjectManager
 	}
 
 	/// <summary>
-	/// Spawns the prefab of that name from the pool, under parent when one is given.
+	/// Spawns the prefab of that name from the pool, under parent when one is given. No name spawns
+	/// nothing (a click with no sound set, say).
 	/// </summary>
 	public static Transform LoadPrefab(string poolName, string prefabName, Transform parent)
 	{
@@ -43,6 +44,10 @@ public class ObjectManager
 			return null;
 		}
 		Transform prefab;
+		if (string.IsNullOrEmpty(prefabName))
+		{
+			return null;
+		}
 		if (!pool.prefabs.TryGetValue(prefabName, out prefab) || prefab == null)
 		{
 			ConstTools.LogError("ObjectManager: pool " + poolName + " has no prefab " + prefabName);

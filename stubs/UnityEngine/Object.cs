@@ -43,7 +43,7 @@ namespace UnityEngine
 		public override bool Equals(object other)
 		{
 			Object o = other as Object;
-			if (o == null && other != null) return false;
+			if ((object)o == null && other != null) return false;
 			return this == o;
 		}
 
@@ -165,7 +165,7 @@ namespace UnityEngine
 			get
 			{
 				if (destroyed || !inScene) return false;
-				for (Transform t = trans; t != null; t = t.parent)
+				for (Transform t = trans; (object)t != null; t = t.parent)
 				{
 					if (!t.gameObject.activeFlag) return false;
 				}
@@ -263,7 +263,7 @@ namespace UnityEngine
 
 		public T GetComponentInParent<T>()
 		{
-			for (Transform t = trans; t != null; t = t.parent)
+			for (Transform t = trans; (object)t != null; t = t.parent)
 			{
 				T c = t.gameObject.GetComponent<T>();
 				if (c != null && (c as Object)) return c;
@@ -325,12 +325,12 @@ namespace UnityEngine
 		internal GameObject owner;
 
 		public GameObject gameObject { get { return owner; } }
-		public Transform transform { get { return owner == null ? null : owner.transform; } }
+		public Transform transform { get { return (object)owner == null ? null : owner.transform; } }
 
 		public override string name
 		{
-			get { return owner == null ? base.name : owner.name; }
-			set { if (owner != null) owner.name = value; else base.name = value; }
+			get { return (object)owner == null ? base.name : owner.name; }
+			set { if ((object)owner != null) owner.name = value; else base.name = value; }
 		}
 
 		public string tag
@@ -377,7 +377,7 @@ namespace UnityEngine
 			}
 		}
 
-		public bool isActiveAndEnabled { get { return enabledFlag && owner != null && owner.activeInHierarchy; } }
+		public bool isActiveAndEnabled { get { return enabledFlag && (object)owner != null && owner.activeInHierarchy; } }
 	}
 
 	/// <summary>Base of the game's scripts: messages by name, coroutines and Invoke.</summary>
@@ -472,14 +472,14 @@ namespace UnityEngine
 			Quaternion worldRot = rotation;
 			Vector3 worldScale = lossyScale;
 			bool before = owner.activeInHierarchy;
-			if (parentTransform != null) parentTransform.children.Remove(this);
+			if ((object)parentTransform != null) parentTransform.children.Remove(this);
 			parentTransform = newParent;
-			if (newParent != null) newParent.children.Add(this);
+			if ((object)newParent != null) newParent.children.Add(this);
 			if (worldPositionStays)
 			{
 				position = worldPos;
 				rotation = worldRot;
-				Vector3 ps = newParent == null ? Vector3.one : newParent.lossyScale;
+				Vector3 ps = (object)newParent == null ? Vector3.one : newParent.lossyScale;
 				localScl = new Vector3(Div(worldScale.x, ps.x), Div(worldScale.y, ps.y), Div(worldScale.z, ps.z));
 			}
 			bool after = owner.activeInHierarchy;
@@ -493,7 +493,7 @@ namespace UnityEngine
 			get
 			{
 				Transform t = this;
-				while (t.parentTransform != null) t = t.parentTransform;
+				while ((object)t.parentTransform != null) t = t.parentTransform;
 				return t;
 			}
 		}
@@ -502,7 +502,7 @@ namespace UnityEngine
 
 		public Transform GetChild(int index) { return children[index]; }
 
-		public int GetSiblingIndex() { return parentTransform == null ? 0 : parentTransform.children.IndexOf(this); }
+		public int GetSiblingIndex() { return (object)parentTransform == null ? 0 : parentTransform.children.IndexOf(this); }
 
 		/// <summary>Finds a child by name, or by a path of names separated by '/'; inactive children count.</summary>
 		public Transform Find(string name)
@@ -521,7 +521,7 @@ namespace UnityEngine
 
 		public bool IsChildOf(Transform p)
 		{
-			for (Transform t = this; t != null; t = t.parentTransform)
+			for (Transform t = this; (object)t != null; t = t.parentTransform)
 			{
 				if (t == p) return true;
 			}
@@ -550,7 +550,7 @@ namespace UnityEngine
 			get
 			{
 				Matrix4x4 m = Matrix4x4.TRS(localPos, localRot, localScl);
-				return parentTransform == null ? m : parentTransform.localToWorldMatrix * m;
+				return (object)parentTransform == null ? m : parentTransform.localToWorldMatrix * m;
 			}
 		}
 
@@ -558,14 +558,14 @@ namespace UnityEngine
 
 		public Vector3 position
 		{
-			get { return parentTransform == null ? localPos : parentTransform.localToWorldMatrix.MultiplyPoint3x4(localPos); }
-			set { localPos = parentTransform == null ? value : parentTransform.worldToLocalMatrix.MultiplyPoint3x4(value); }
+			get { return (object)parentTransform == null ? localPos : parentTransform.localToWorldMatrix.MultiplyPoint3x4(localPos); }
+			set { localPos = (object)parentTransform == null ? value : parentTransform.worldToLocalMatrix.MultiplyPoint3x4(value); }
 		}
 
 		public Quaternion rotation
 		{
-			get { return parentTransform == null ? localRot : parentTransform.rotation * localRot; }
-			set { localRot = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
+			get { return (object)parentTransform == null ? localRot : parentTransform.rotation * localRot; }
+			set { localRot = (object)parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
 		}
 
 		public Vector3 eulerAngles
@@ -579,7 +579,7 @@ namespace UnityEngine
 			get
 			{
 				Vector3 s = localScl;
-				for (Transform t = parentTransform; t != null; t = t.parentTransform) s = Vector3.Scale(s, t.localScl);
+				for (Transform t = parentTransform; (object)t != null; t = t.parentTransform) s = Vector3.Scale(s, t.localScl);
 				return s;
 			}
 		}

@@ -1,0 +1,42 @@
+-- LuaFramework: the steps of the boot the C# side calls (Manager_BLL), the first view, the quit dialog.
+LuaFramework = {}
+
+local Manager_BLL = dradevan.framework.Manager_BLL
+
+function LuaFramework._Standby()
+	print("LuaFramework._Standby")
+end
+
+function LuaFramework._InitGameData()
+	print("LuaFramework._InitGameData")
+end
+
+-- Steps 0..4 of the boot: step 0 loads the shared sounds, which Manager_BLL.InitSound takes its pool from.
+function LuaFramework._LoadAssetbundle(step)
+	if step == 0 then
+		dradevan.framework.Manager_Memory.instance:AddRes(GameData.Name_Assetbundle_Sound.Sound_Shared)
+	end
+end
+
+function LuaFramework._InitData_CloudPay()
+end
+
+function LuaFramework._StartGame()
+	print("LuaFramework._StartGame")
+end
+
+function LuaFramework._LoadFirstView(viewName)
+	Manager_BLL.LoadViewByName(viewName, nil, false, nil, nil)
+end
+
+-- MissionData has copied the mission tables out of GameData by now.
+function LuaFramework.ReleaseData()
+end
+
+function LuaFramework.ShowMessageBox_QuitGame()
+	dradevan.Tools.LuaTools.ApplicationQuit()
+end
+
+function LuaFramework.ShowMessageBox_Quit_BaiDu()
+	LuaFramework.ShowMessageBox_QuitGame()
+end
