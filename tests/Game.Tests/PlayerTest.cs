@@ -17,6 +17,16 @@ namespace Game.Tests
 			Player.Boot(new PlayerOptions { PlayerDir = dir, Frames = frames });
 		}
 
+		/// <summary>Boots through the game's own steps until the first view, MainMenu, is up.</summary>
+		protected void BootToMenu()
+		{
+			Boot();
+			for (int i = 0; i < 600 && Player.Find(MenuPath) == null; i++) UnityEngine.PlayerLoop.Step();
+			Assert.NotNull(Player.Find(MenuPath));
+		}
+
+		protected const string MenuPath = FirstScene.UIRootName + "/Camera/Layer_Low/MainMenu";
+
 		public virtual void Dispose()
 		{
 			try { Directory.Delete(dir, true); } catch (IOException) { }

@@ -8,6 +8,7 @@ require("DRADEVAN/Data/GameData")
 -- What each view is made of; the keys are the ones Manager_View reads.
 local Views = {
 	MainMenu = { bundleName = "MainMenu", relatedAsset = "", haveCamera = false, sortType = "LowOrder", cameraDepth = 0 },
+	Setting = { bundleName = "Setting", relatedAsset = "", haveCamera = false, sortType = "HighOrder", cameraDepth = 0 },
 }
 
 function GameLib.GetViewData(viewName)

@@ -10,6 +10,9 @@ end
 
 function MainMenu._OnClick_Controller(paramInt, paramString, paramList)
 	print("MainMenu._OnClick_Controller " .. tostring(paramInt) .. " " .. tostring(paramString))
+	if paramString == "Setting" then
+		dradevan.framework.Manager_BLL.LoadViewByName("Setting", MainMenu.bll, false, nil, nil)
+	end
 end
 
 function MainMenu._ReceiveMessage(paramInt, paramString, paramList)
