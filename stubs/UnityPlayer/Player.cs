@@ -26,6 +26,10 @@ namespace UnityPlayer
 		public string Input;
 		/// <summary>Print the active object tree when the run ends.</summary>
 		public bool Dump;
+		/// <summary>The update server's URL; with one the network is reachable.</summary>
+		public string Server;
+		/// <summary>The network is the mobile data network rather than Wi-Fi.</summary>
+		public bool MobileData;
 	}
 
 	public static class Player
@@ -59,6 +63,15 @@ namespace UnityPlayer
 			Application.temporaryCachePath = Path.Combine(options.PlayerDir, "cache");
 			Resources.root = Path.Combine(options.Assets, "Resources");
 			PlayerPrefs.Reload();
+			Application.internetReachability = NetworkReachability.NotReachable;
+			if (options.Server != null)
+			{
+				// The game reads its update server from this key (UpdateResourceBLL.InitURL).
+				PlayerPrefs.SetString("WebURL", options.Server);
+				PlayerPrefs.Save();
+				Application.internetReachability = options.MobileData
+					? NetworkReachability.ReachableViaCarrierDataNetwork : NetworkReachability.ReachableViaLocalAreaNetwork;
+			}
 			FirstScene.Build();
 		}
 

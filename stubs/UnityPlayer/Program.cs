@@ -26,6 +26,8 @@ namespace UnityPlayer
 					case "--player": o.PlayerDir = next(); break;
 					case "--assets": o.Assets = next(); break;
 					case "--dump": o.Dump = true; break;
+					case "--server": o.Server = next(); break;
+					case "--mobile-data": o.MobileData = true; break;
 					default:
 						Console.Error.WriteLine("unknown option " + a);
 						return 2;

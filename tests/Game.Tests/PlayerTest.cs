@@ -12,15 +12,15 @@ namespace Game.Tests
 	{
 		protected readonly string dir = Path.Combine(Path.GetTempPath(), "player-test-" + Guid.NewGuid().ToString("N"));
 
-		protected void Boot(int frames = 100000)
+		protected void Boot(string server = null)
 		{
-			Player.Boot(new PlayerOptions { PlayerDir = dir, Frames = frames });
+			Player.Boot(new PlayerOptions { PlayerDir = dir, Frames = 100000, Server = server });
 		}
 
 		/// <summary>Boots through the game's own steps until the first view, MainMenu, is up.</summary>
-		protected void BootToMenu()
+		protected void BootToMenu(string server = null)
 		{
-			Boot();
+			Boot(server);
 			for (int i = 0; i < 600 && Player.Find(MenuPath) == null; i++) UnityEngine.PlayerLoop.Step();
 			Assert.NotNull(Player.Find(MenuPath));
 		}
