@@ -1,6 +1,7 @@
 // Engine stand-in (stands in for Unity 4's built-in components and art assets): cameras project points
 // for real; rendering, sound, animation and particles only keep their state. Art (textures, materials,
-// fonts, meshes, clips) is a blank placeholder that carries its name.
+// fonts, meshes, clips) is a blank placeholder that carries its name. An Animator plays the states its
+// prefab gives it (clip length, loop, events, transitions on int parameters) so that clip events arrive.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -247,27 +248,122 @@ namespace UnityEngine
 
 	public enum AnimatorUpdateMode { Normal, AnimatePhysics, UnscaledTime }
 
-	/// <summary>Keeps the state the scripts set and the name of the state last played.</summary>
+	/// <summary>An event of a clip: at its time the Animator sends the function to its object's scripts.</summary>
+	[Serializable]
+	public class AnimationEvent
+	{
+		public float time;
+		public string functionName = "";
+		public string stringParameter;
+	}
+
+	/// <summary>A state of an animator controller: its clip's length, whether it loops, its events, and the
+	/// state that follows when a clip that does not loop ends.</summary>
+	[Serializable]
+	public class AnimatorState
+	{
+		public string name = "";
+		public float length = 1f;
+		public bool loop;
+		public string next;
+		public List<AnimationEvent> events = new List<AnimationEvent>();
+	}
+
+	/// <summary>A transition of the controller: setting an int parameter to a value enters a state.</summary>
+	[Serializable]
+	public class AnimatorTransition
+	{
+		public string parameter = "";
+		public int value;
+		public string state = "";
+	}
+
+	/// <summary>
+	/// Plays the states of its controller (the states and transitions an object's prefab gives it) over time:
+	/// nothing is drawn, but a state lasts its clip's length and sends its clip's events, as scripts rely on.
+	/// </summary>
 	public class Animator : Behaviour
 	{
+		internal static readonly List<Animator> all = new List<Animator>();
+
 		public float speed = 1f;
 		public AnimatorUpdateMode updateMode;
 		public bool applyRootMotion;
 		public string currentState = "";
+		public List<AnimatorState> states = new List<AnimatorState>();
+		public List<AnimatorTransition> transitions = new List<AnimatorTransition>();
 		readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
+		float stateTime;
+
+		public Animator() { all.Add(this); }
 
 		public void Play(string stateName) { Play(stateName, -1, 0f); }
 		public void Play(string stateName, int layer) { Play(stateName, layer, 0f); }
-		public void Play(string stateName, int layer, float normalizedTime) { currentState = stateName; }
-		public void CrossFade(string stateName, float transitionDuration) { currentState = stateName; }
+
+		public void Play(string stateName, int layer, float normalizedTime)
+		{
+			currentState = stateName;
+			AnimatorState s = State(stateName);
+			stateTime = s == null ? 0f : normalizedTime * s.length;
+		}
+
+		public void CrossFade(string stateName, float transitionDuration) { Play(stateName); }
 		public void Stop() { }
-		public void SetInteger(string name, int value) { parameters[name] = value; }
+
+		public void SetInteger(string name, int value)
+		{
+			parameters[name] = value;
+			foreach (AnimatorTransition t in transitions)
+			{
+				if (t.parameter == name && t.value == value)
+				{
+					Play(t.state);
+					return;
+				}
+			}
+		}
+
 		public int GetInteger(string name) { object v; return parameters.TryGetValue(name, out v) ? (int)v : 0; }
 		public void SetFloat(string name, float value) { parameters[name] = value; }
 		public float GetFloat(string name) { object v; return parameters.TryGetValue(name, out v) ? (float)v : 0f; }
 		public void SetBool(string name, bool value) { parameters[name] = value; }
 		public bool GetBool(string name) { object v; return parameters.TryGetValue(name, out v) && (bool)v; }
 		public void SetTrigger(string name) { parameters[name] = true; }
+
+		AnimatorState State(string stateName)
+		{
+			foreach (AnimatorState s in states)
+			{
+				if (s.name == stateName) return s;
+			}
+			return null;
+		}
+
+		/// <summary>Advances the animators of the scene (after Update, as Unity evaluates them).</summary>
+		internal static void TickAll()
+		{
+			all.RemoveAll(a => a.destroyed);
+			foreach (Animator a in all.ToArray())
+			{
+				if (a.isActiveAndEnabled) a.Tick(a.updateMode == AnimatorUpdateMode.UnscaledTime ? Time.unscaledDeltaTime : Time.deltaTime);
+			}
+		}
+
+		void Tick(float dt)
+		{
+			AnimatorState s = State(currentState);
+			if (s == null || s.length <= 0f || speed <= 0f) return;
+			float from = stateTime, to = stateTime + dt * speed;
+			stateTime = to;
+			foreach (AnimationEvent e in s.events.ToArray())
+			{
+				if (e.time > from && e.time <= to || from == 0f && e.time == 0f) gameObject.SendMessage(e.functionName, e.stringParameter);
+				if (currentState != s.name) return;
+			}
+			if (to < s.length) return;
+			if (s.loop) stateTime = to - s.length;
+			else if (!string.IsNullOrEmpty(s.next)) Play(s.next);
+		}
 	}
 
 	/// <summary>Keeps its play state; no particles are drawn.</summary>

@@ -97,6 +97,7 @@ namespace UnityEngine
 			BeforeFrame = null;
 			Input.Reset();
 			Physics.Reset();
+			Animator.all.Clear();
 			Resources.Reset();
 		}
 
@@ -466,6 +467,7 @@ namespace UnityEngine
 				CallMessage(mb, "Start");
 			}
 			foreach (MonoBehaviour mb in Running()) if (mb.isActiveAndEnabled) CallMessage(mb, "Update");
+			Animator.TickAll();
 			RunInvokes();
 			RunCoroutines(Phase.Update);
 			foreach (MonoBehaviour mb in Running()) if (mb.isActiveAndEnabled) CallMessage(mb, "LateUpdate");
