@@ -25,7 +25,7 @@ public class ThePlayerAnimator : MonoBehaviour
 	/// </summary>
 	public Animator playerAnimator;
 
-	public Body myBody;
+	public Body myBody = new Body();
 
 	void Awake()
 	{
