@@ -1,5 +1,5 @@
 // Engine stand-in (stands in for Unity 4's built-in components and art assets): cameras project points
-// for real; rendering, sound, animation and particles only keep their state. Art (textures, materials,
+// for real; rendering, sound and particles only keep their state. Art (textures, materials,
 // fonts, meshes, clips) is a blank placeholder that carries its name. An Animator plays the states its
 // prefab gives it (clip length, loop, events, transitions on int parameters) so that clip events arrive.
 using System;
