@@ -1,4 +1,3 @@
-// skeleton: members from the callers; behaviour to be written
 using UnityEngine;
 
 /// <summary>
@@ -8,11 +7,26 @@ using UnityEngine;
 public class ProgressBar : MonoBehaviour
 {
 	/// <summary>
+	/// The bar (or slider) on this object that shows the progress; none means the value is only passed on.
+	/// </summary>
+	private UIProgressBar bar;
+
+	void Awake()
+	{
+		bar = GetComponent<UIProgressBar>();
+	}
+
+	/// <summary>
 	/// Shows iCurrent of fTotal and passes it to the game UI. Called every frame.
 	/// </summary>
 	public void UpdatePrtgressBar(float fTotal, int iCurrent, GameUIRootBLL uiRootBLL)
 	{
-		// skeleton
+		float fProgress = UpdateProgress(fTotal, iCurrent);
+		if (uiRootBLL != null)
+		{
+			// The UI root's run marker (spriteFill_BiaoJi) fills by the same share.
+			uiRootBLL.UpdateRunUI(fProgress);
+		}
 	}
 
 	/// <summary>
@@ -20,6 +34,19 @@ public class ProgressBar : MonoBehaviour
 	/// </summary>
 	public void UpdatePrtgressBar(float fTotal, int iCurrent)
 	{
-		// skeleton
+		UpdateProgress(fTotal, iCurrent);
+	}
+
+	/// <summary>
+	/// The share of the distance run, 0 to 1 (a total of 0 or less counts as reached), shown on the bar.
+	/// </summary>
+	private float UpdateProgress(float fTotal, int iCurrent)
+	{
+		float fProgress = fTotal <= 0f ? 1f : Mathf.Clamp01(iCurrent / fTotal);
+		if (bar != null)
+		{
+			bar.value = fProgress;
+		}
+		return fProgress;
 	}
 }

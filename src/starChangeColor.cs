@@ -1,8 +1,8 @@
-// skeleton: members from the callers; behaviour to be written
 using UnityEngine;
 
 /// <summary>
-/// The star of a gesture icon, coloured by its gesture panel (white, red or green).
+/// The star of a gesture icon, coloured by its gesture panel (white, red or green): every sprite of
+/// the icon's object and children takes the colour.
 /// </summary>
 public class starChangeColor : MonoBehaviour
 {
@@ -11,6 +11,10 @@ public class starChangeColor : MonoBehaviour
 	/// </summary>
 	public void setColor(Color color)
 	{
-		throw new System.NotImplementedException("skeleton");
+		UISprite[] sprites = GetComponentsInChildren<UISprite>(true);
+		for (int i = 0; i < sprites.Length; i++)
+		{
+			sprites[i].color = color;
+		}
 	}
 }
