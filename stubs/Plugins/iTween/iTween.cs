@@ -17,6 +17,7 @@ public class iTween : MonoBehaviour
 
 	Vector3 from, to;
 	bool isLocal;
+	bool ignoreTimeScale;
 	float duration, elapsed;
 	EaseType easeType;
 	string onComplete;
@@ -41,7 +42,8 @@ public class iTween : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Moves target to "position" (world, or local with "islocal") over "time" seconds with "easetype", then
+	/// Moves target to "position" (world, or local with "islocal") over "time" seconds (of game time, or real
+	/// time with "ignoretimescale") with "easetype", then
 	/// sends "oncomplete" to "oncompletetarget" (default: target) with "oncompleteparams". A second MoveTo on the
 	/// same object replaces the first.
 	/// </summary>
@@ -71,6 +73,7 @@ public class iTween : MonoBehaviour
 		tween.onComplete = args.ContainsKey("oncomplete") ? (string)args["oncomplete"] : null;
 		tween.onCompleteTarget = args.ContainsKey("oncompletetarget") ? (GameObject)args["oncompletetarget"] : target;
 		tween.onCompleteParams = args.ContainsKey("oncompleteparams") ? args["oncompleteparams"] : null;
+		tween.ignoreTimeScale = args.ContainsKey("ignoretimescale") && Convert.ToBoolean(args["ignoretimescale"]);
 		tween.elapsed = 0f;
 		tween.running = true;
 	}
@@ -78,7 +81,7 @@ public class iTween : MonoBehaviour
 	void Update()
 	{
 		if (!running) return;
-		elapsed += Time.deltaTime;
+		elapsed += ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
 		float t = duration <= 0f ? 1f : Mathf.Clamp01(elapsed / duration);
 		float k = Ease(easeType, t);
 		Vector3 p = from + (to - from) * k;
