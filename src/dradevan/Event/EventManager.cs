@@ -1,11 +1,10 @@
-// skeleton: members from the callers; behaviour to be written
 using UnityEngine;
 
 namespace dradevan.Event
 {
 	/// <summary>
-	/// Holds the events of the running stage; GameMainBLL keeps a reference and clears ins when the
-	/// game scene ends.
+	/// The event object of the game scene: GameMainBLL keeps a reference and clears ins when the game
+	/// scene ends. The events themselves live with the item groups that read them (ItemGroupData).
 	/// </summary>
 	public class EventManager : MonoBehaviour
 	{
