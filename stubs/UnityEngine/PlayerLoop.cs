@@ -81,7 +81,11 @@ namespace UnityEngine
 		/// <summary>Clears the scene and every clock: a fresh player, for the start and for each test.</summary>
 		public static void Reset()
 		{
-			foreach (GameObject go in scene.ToArray()) go.destroyed = true;
+			foreach (GameObject go in scene.ToArray())
+			{
+				go.destroyed = true;
+				foreach (Component c in go.components) c.destroyed = true;
+			}
 			scene.Clear();
 			behaviours.Clear();
 			coroutines.Clear();
