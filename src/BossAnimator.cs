@@ -1,4 +1,3 @@
-// skeleton: members from the callers; behaviour to be written
 using UnityEngine;
 
 /// <summary>
@@ -14,11 +13,25 @@ public class BossAnimator : MonoBehaviour
 	public Animator bossAnimator;
 
 	/// <summary>
-	/// Sets the animator state (the boss's animator state enum as a number).
+	/// The animator state last set (the boss's animator state enum as a number).
+	/// </summary>
+	private int iAnimatorID = 0;
+
+	/// <summary>
+	/// The animator speed before the pause, given back on resume.
+	/// </summary>
+	private float fSpeedBeforePause = 1f;
+
+	private bool bPause = false;
+
+	/// <summary>
+	/// Sets the animator state (the boss's animator state enum as a number); the controller moves
+	/// on its "iAnimatorState" parameter, as the hero's does.
 	/// </summary>
 	public void ChangeAnimatorState(int iState)
 	{
-		throw new System.NotImplementedException("skeleton");
+		iAnimatorID = iState;
+		bossAnimator.SetInteger("iAnimatorState", iState);
 	}
 
 	/// <summary>
@@ -26,16 +39,31 @@ public class BossAnimator : MonoBehaviour
 	/// </summary>
 	public int GetAnimatorID()
 	{
-		throw new System.NotImplementedException("skeleton");
+		return iAnimatorID;
 	}
 
+	/// <summary>
+	/// Stops the animation where it is. BasicBoss.Pause may come again before a resume; only the
+	/// first one keeps the speed to give back.
+	/// </summary>
 	public void Pause()
 	{
-		throw new System.NotImplementedException("skeleton");
+		if (bPause)
+		{
+			return;
+		}
+		bPause = true;
+		fSpeedBeforePause = bossAnimator.speed;
+		bossAnimator.speed = 0;
 	}
 
 	public void Resume()
 	{
-		throw new System.NotImplementedException("skeleton");
+		if (!bPause)
+		{
+			return;
+		}
+		bPause = false;
+		bossAnimator.speed = fSpeedBeforePause;
 	}
 }

@@ -1,9 +1,9 @@
-// skeleton: members from the callers; behaviour to be written
 using UnityEngine;
 
 /// <summary>
-/// An attack posture of a boss (BusGo_Posture spawns a bus in front of it): the attack itself, the
-/// frame where it hurts, its end and its interruption, each overridden by the posture.
+/// An attack posture of a boss (BusGo_Posture spawns a bus in front of it), done by the boss's
+/// MeleeNormalSkill: the attack itself, the frame where it hurts, its end and its interruption, each
+/// overridden by the posture. The base posture has no attack of its own and does nothing.
 /// </summary>
 public class BossPosture : MonoBehaviour
 {
@@ -12,7 +12,6 @@ public class BossPosture : MonoBehaviour
 	/// </summary>
 	public virtual void DoAttack()
 	{
-		throw new System.NotImplementedException("skeleton");
 	}
 
 	/// <summary>
@@ -20,7 +19,6 @@ public class BossPosture : MonoBehaviour
 	/// </summary>
 	public virtual void HurtPoint()
 	{
-		throw new System.NotImplementedException("skeleton");
 	}
 
 	/// <summary>
@@ -28,7 +26,6 @@ public class BossPosture : MonoBehaviour
 	/// </summary>
 	public virtual void AttackEnd()
 	{
-		throw new System.NotImplementedException("skeleton");
 	}
 
 	/// <summary>
@@ -36,6 +33,5 @@ public class BossPosture : MonoBehaviour
 	/// </summary>
 	public virtual void InterruptSkill()
 	{
-		throw new System.NotImplementedException("skeleton");
 	}
 }

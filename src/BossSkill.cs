@@ -1,4 +1,3 @@
-// skeleton: members from the callers; behaviour to be written
 using UnityEngine;
 
 /// <summary>
@@ -6,6 +5,9 @@ using UnityEngine;
 /// asked kind and difficulty, casts it when it is not cooling down, and passes the animation events
 /// (hurt point, attack end), interruptions and the screen-time pause on to the skill it cast.
 /// The kinds (far/melee, may strike/normal) derive from it and override what they do.
+/// A cast starts the cooldown, brings the boss into place when the kind needs it, then plays the
+/// attack: its hurt point and its end come fHurtPointTime and fAttackTime seconds into the attack,
+/// where the attack clip has them.
 /// </summary>
 public class BossSkill : MonoBehaviour
 {
@@ -14,9 +16,67 @@ public class BossSkill : MonoBehaviour
 	/// </summary>
 	public int nDifficulty;
 
+	/// <summary>
+	/// Seconds after a cast before the skill can be cast again.
+	/// </summary>
+	public float fCoolDown = 8f;
+
+	/// <summary>
+	/// The boss's animator state of the attack (ChangeAnimator_DoAttack).
+	/// </summary>
+	public int iAttackState = 1;
+
+	/// <summary>
+	/// Seconds into the attack of the frame that hurts, and of its end.
+	/// </summary>
+	public float fHurtPointTime = 0.5f;
+	public float fAttackTime = 1.2f;
+
+	/// <summary>
+	/// The speed the boss moves at to come into place for the attack.
+	/// </summary>
+	public float fMoveSpeed = 10f;
+
+	/// <summary>
+	/// The boss this skill belongs to (the parent of the "skill" child).
+	/// </summary>
+	protected BasicBoss boss;
+
+	private float fCoolDownLeft = 0;
+	private bool bAttacking = false;
+	private bool bHurtDone = false;
+	private float fAttackTimePass = 0;
+	private bool bPause = false;
+
+	void Awake()
+	{
+		boss = GetComponentInParent<BasicBoss>();
+	}
+
 	public virtual void Update()
 	{
-		// skeleton
+		if (bPause || GameMainBLL.isPauseAllExceptHero)
+		{
+			return;
+		}
+		if (!bAttacking)
+		{
+			if (fCoolDownLeft > 0)
+			{
+				fCoolDownLeft -= Time.deltaTime;
+			}
+			return;
+		}
+		fAttackTimePass += Time.deltaTime;
+		if (!bHurtDone && fAttackTimePass >= fHurtPointTime)
+		{
+			bHurtDone = true;
+			HurtPoint();
+		}
+		if (bAttacking && fAttackTimePass >= fAttackTime)
+		{
+			AttackEnd();
+		}
 	}
 
 	/// <summary>
@@ -24,7 +84,7 @@ public class BossSkill : MonoBehaviour
 	/// </summary>
 	public virtual bool IsInCoolDown()
 	{
-		throw new System.NotImplementedException("skeleton");
+		return fCoolDownLeft > 0;
 	}
 
 	/// <summary>
@@ -32,31 +92,100 @@ public class BossSkill : MonoBehaviour
 	/// </summary>
 	public virtual void CastSkill()
 	{
-		throw new System.NotImplementedException("skeleton");
+		fCoolDownLeft = fCoolDown;
+		BeginCast();
 	}
 
 	/// <summary>
-	/// The attack animation has ended.
+	/// Brings the boss into place for the attack and attacks there; the plain skill attacks where
+	/// the boss is.
+	/// </summary>
+	protected virtual void BeginCast()
+	{
+		BeginAttack();
+	}
+
+	/// <summary>
+	/// The attack starts: its animation plays and its time runs.
+	/// </summary>
+	protected void BeginAttack()
+	{
+		bAttacking = true;
+		bHurtDone = false;
+		fAttackTimePass = 0;
+		PlayAttack();
+	}
+
+	protected virtual void PlayAttack()
+	{
+		boss.ChangeAnimator_DoAttack(iAttackState);
+	}
+
+	/// <summary>
+	/// Moves the boss to a distance from the hero, then attacks; at once when it is there.
+	/// </summary>
+	protected void AttackAtDistance(Enum_BossDisState eDisState)
+	{
+		if (boss.InDisState(eDisState))
+		{
+			BeginAttack();
+			return;
+		}
+		boss.OnVerticalArrive = OnArrive;
+		boss.VerticalMove(fMoveSpeed, eDisState);
+	}
+
+	/// <summary>
+	/// Moves the boss to the hero's road, then attacks; at once when it is there.
+	/// </summary>
+	protected void AttackInPlayerRoad()
+	{
+		boss.Refresh_myAimRoad(Enum_BossHorizonState.followPlayer);
+		if (boss.InRoadState())
+		{
+			BeginAttack();
+			return;
+		}
+		boss.OnHorizontalArrive = OnArrive;
+		boss.HorizonMove_myAimRoad(fMoveSpeed);
+	}
+
+	private void OnArrive()
+	{
+		boss.OnVerticalArrive = null;
+		boss.OnHorizontalArrive = null;
+		BeginAttack();
+	}
+
+	/// <summary>
+	/// The attack animation has ended: the boss stands idle and its brain waits the common cooldown
+	/// before the next skill.
 	/// </summary>
 	public virtual void AttackEnd()
 	{
-		throw new System.NotImplementedException("skeleton");
+		bAttacking = false;
+		boss.ChangeAnimator(Enum_BossAnimatorState.idle);
+		boss.myAI.bIdle = true;
+		boss.myAI.ResetCommonCD();
 	}
 
 	/// <summary>
-	/// The frame of the attack where the hurt takes effect.
+	/// The frame of the attack where the hurt takes effect; each kind hurts in its own reach.
 	/// </summary>
 	public virtual void HurtPoint()
 	{
-		throw new System.NotImplementedException("skeleton");
 	}
 
 	/// <summary>
-	/// The skill is interrupted.
+	/// The skill is interrupted (the boss is hit): the attack stops without its hurt, and the brain
+	/// waits the common cooldown, through the boss's stun, before the next skill.
 	/// </summary>
 	public virtual void InterruptSkill()
 	{
-		throw new System.NotImplementedException("skeleton");
+		bAttacking = false;
+		bPause = false;
+		boss.myAI.bIdle = true;
+		boss.myAI.ResetCommonCD();
 	}
 
 	/// <summary>
@@ -64,7 +193,7 @@ public class BossSkill : MonoBehaviour
 	/// </summary>
 	public virtual void PauseSkill()
 	{
-		throw new System.NotImplementedException("skeleton");
+		bPause = true;
 	}
 
 	/// <summary>
@@ -72,6 +201,6 @@ public class BossSkill : MonoBehaviour
 	/// </summary>
 	public virtual void ResumeSkill()
 	{
-		throw new System.NotImplementedException("skeleton");
+		bPause = false;
 	}
 }
