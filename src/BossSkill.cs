@@ -48,6 +48,13 @@ public class BossSkill : MonoBehaviour
 	private float fAttackTimePass = 0;
 	private bool bPause = false;
 
+	/// <summary>
+	/// The boss is moving into place for the attack: to the hero's road, or to a distance.
+	/// </summary>
+	private bool bWalking = false;
+	private bool bWalkToRoad = false;
+	private Enum_BossDisState eWalkDis;
+
 	void Awake()
 	{
 		boss = GetComponentInParent<BasicBoss>();
@@ -59,12 +66,23 @@ public class BossSkill : MonoBehaviour
 		{
 			return;
 		}
+		if (fCoolDownLeft > 0)
+		{
+			fCoolDownLeft -= Time.deltaTime;
+		}
+		// The boss's place is watched rather than its arrival callbacks: a move that ends within
+		// 0.001 of its aim never calls them.
+		if (bWalking)
+		{
+			if (InPlace())
+			{
+				bWalking = false;
+				BeginAttack();
+			}
+			return;
+		}
 		if (!bAttacking)
 		{
-			if (fCoolDownLeft > 0)
-			{
-				fCoolDownLeft -= Time.deltaTime;
-			}
 			return;
 		}
 		fAttackTimePass += Time.deltaTime;
@@ -126,13 +144,10 @@ public class BossSkill : MonoBehaviour
 	/// </summary>
 	protected void AttackAtDistance(Enum_BossDisState eDisState)
 	{
-		if (boss.InDisState(eDisState))
-		{
-			BeginAttack();
-			return;
-		}
-		boss.OnVerticalArrive = OnArrive;
+		bWalkToRoad = false;
+		eWalkDis = eDisState;
 		boss.VerticalMove(fMoveSpeed, eDisState);
+		WalkOrAttack();
 	}
 
 	/// <summary>
@@ -140,21 +155,31 @@ public class BossSkill : MonoBehaviour
 	/// </summary>
 	protected void AttackInPlayerRoad()
 	{
+		bWalkToRoad = true;
 		boss.Refresh_myAimRoad(Enum_BossHorizonState.followPlayer);
-		if (boss.InRoadState())
+		if (!boss.InRoadState())
 		{
-			BeginAttack();
-			return;
+			boss.HorizonMove_myAimRoad(fMoveSpeed);
 		}
-		boss.OnHorizontalArrive = OnArrive;
-		boss.HorizonMove_myAimRoad(fMoveSpeed);
+		WalkOrAttack();
 	}
 
-	private void OnArrive()
+	private void WalkOrAttack()
 	{
-		boss.OnVerticalArrive = null;
-		boss.OnHorizontalArrive = null;
-		BeginAttack();
+		bWalking = !InPlace();
+		if (!bWalking)
+		{
+			BeginAttack();
+		}
+	}
+
+	private bool InPlace()
+	{
+		if (bWalkToRoad)
+		{
+			return boss.InRoadState();
+		}
+		return boss.InDisState(eWalkDis);
 	}
 
 	/// <summary>
@@ -182,6 +207,7 @@ public class BossSkill : MonoBehaviour
 	/// </summary>
 	public virtual void InterruptSkill()
 	{
+		bWalking = false;
 		bAttacking = false;
 		bPause = false;
 		boss.myAI.bIdle = true;
