@@ -20,10 +20,10 @@ namespace Game.Tests
 		GameUIRootBLL uiRoot;
 		PlayerManager hero;
 
-		[Fact(Skip = "waits for the player and roads branches: PlayerCamera.GetCameraAim, PlayerView.EnterBossFighting and QuitBossFighting, RoadManager.EndlessModelKillBoss are still skeletons")]
+		[Fact]
 		public void BossShowsItsCameraTakesHitsAndEndsItsFight()
 		{
-			Boot();
+			BootEmpty();
 			ConstValue.isEndless = true;
 			GodBLL.curEndlessData.Reset();
 			BuildScene();

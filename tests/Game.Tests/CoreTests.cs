@@ -11,7 +11,7 @@ namespace Game.Tests
 		[Fact]
 		public void ObjectManagerHandsBackADespawnedInstance()
 		{
-			Boot();
+			BootEmpty();
 			var prefab = new GameObject("Coin");
 			prefab.SetActive(false);
 			var poolObject = new GameObject("Pool_Item");
@@ -35,7 +35,7 @@ namespace Game.Tests
 		[Fact]
 		public void ActivationCodesAreRefusedThroughTheLuaSurface()
 		{
-			Boot();
+			BootEmpty();
 			Directory.CreateDirectory(AppTools.DataPath + "lua/Test");
 			File.WriteAllText(AppTools.DataPath + "lua/Test/Activation.lua",
 				"Activation = {}\nfunction Activation.Check(code) local a = ActivationSequenceData.New() return a:IsOurActivation(code) end\n");

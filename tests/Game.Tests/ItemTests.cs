@@ -28,7 +28,7 @@ namespace Game.Tests
 		[Fact]
 		public void CreateSingleItemPlacesAnItemFromTheItemPool()
 		{
-			Boot();
+			BootEmpty();
 			SpawnPool pool = RoadScene.Pool("Item", ItemPrefab("Car"));
 			ItemManager manager = MakeItemManager();
 
@@ -79,7 +79,7 @@ namespace Game.Tests
 		[Fact]
 		public void AnItemGroupPlacesItsItemsOnItsStraight()
 		{
-			Boot();
+			BootEmpty();
 			RoadScene.RoadPool(RoadScene.Road("Road_Straight", Enum_RoadShape.Straight));
 			GameObject groupPrefab = RoadScene.Prefab("ItemGroup");
 			groupPrefab.AddComponent<ItemGroup>();

@@ -17,6 +17,15 @@ namespace Game.Tests
 			Player.Boot(new PlayerOptions { PlayerDir = dir, Frames = 100000, Server = server });
 		}
 
+		/// <summary>A player with its folders and Lua but no scene: for a test that builds the objects it needs,
+		/// as their prefab would hold them.</summary>
+		protected void BootEmpty()
+		{
+			Boot();
+			UnityEngine.PlayerLoop.Reset();
+			TimeCounter.Clear(true);
+		}
+
 		/// <summary>Boots through the game's own steps until the first view, MainMenu, is up.</summary>
 		protected void BootToMenu(string server = null)
 		{

@@ -34,7 +34,7 @@ namespace Game.Tests
 		[Fact]
 		public void WinsOnlyWhenEveryGroupIsEatenRight()
 		{
-			Boot();
+			BootEmpty();
 			QTEViewBLL view = MakeView(4);
 
 			// Every group right: won; the result shows, then the view closes by itself.

@@ -84,7 +84,7 @@ namespace Game.Tests
 		[Fact]
 		public void ParseFromStreamBuildsAndJoinsTheStraights()
 		{
-			Boot();
+			BootEmpty();
 			RoadScene.RoadPool(RoadScene.Road("Road_Straight", Enum_RoadShape.Straight), RoadScene.Road("Road_Right", Enum_RoadShape.Right));
 			RoadManager manager = RoadScene.RoadManager("Road_Straight", "Road_Right");
 
@@ -129,7 +129,7 @@ namespace Game.Tests
 		[Fact]
 		public void ACornerTriggerTurnsThePlayer()
 		{
-			Boot();
+			BootEmpty();
 			// The T piece turns left around its left circle centre; its left turn trigger lies across
 			// the road a little after its entry, the right one beside the road.
 			GameObject tPiece = RoadScene.Road("Road_T", Enum_RoadShape.TShape);
