@@ -14,14 +14,43 @@ GameData = {
 		{ 1, 180, 200, 230, 60, 300, 160, 160, 160, 0, 0, 0, 0 },
 		{ 0, 0, 0, 0, 0, 0, 200, 200, 200, 0, 0, 0, 0 },
 	},
-	-- The tables of the Data_Xml bundle and the Read_Data_33 reader each one goes through.
+	-- The tables of the Data_Xml bundle and the Read_Data_33.Enum_ReadType each one is read as
+	-- (1 读取道具, 3 关卡评星, 5 主线任务, 6 活动掉落, 8 钻石掉落, 14 通用技能); items come first.
 	DataInfo_Excel = {
+		{ TableName = "DaoJu", Index = 1 },
+		{ TableName = "StageStar", Index = 3 },
+		{ TableName = "MissionMain", Index = 5 },
+		{ TableName = "Active_Data_Drop", Index = 6 },
+		{ TableName = "ZuanShi_Data", Index = 8 },
+		{ TableName = "Common", Index = 14 },
 	},
+	-- Daily missions, columns in MissionData.Enum_StarCondition order: ID, Name, Description, Type
+	-- (MissionCondition.missionType), Num, ItemID (Enum_ItemID), ActionID (Enum_PlayerAction), EnemyID,
+	-- PlayerLevel, AwardExp (diamonds), AwardMoney (coins), AwardItem (id*count), BeforeCondition,
+	-- SingleStageOrAddUp (1 adds up over runs), DifficultyLevel, RefreshTime (diamonds to skip),
+	-- AchievePoint (coins to skip). "" leaves a cell at its default.
 	BaseData_Mission = {
-		{ "1", "跑步", "跑500米", "1", "500" },
+		{ "0", "跳跃", "跳跃20次", "91", "20", "", "0", "", "1-100", "0", "100", "", "0", "1", "1", "5", "200" },
+		{ "1001", "跳跃", "跳跃30次", "91", "30", "", "0", "", "1-100", "0", "200", "", "0", "1", "1", "5", "300" },
+		{ "1002", "下滑", "下滑30次", "92", "30", "", "1", "", "1-100", "0", "200", "", "0", "1", "1", "5", "300" },
+		{ "1003", "收集金币", "收集200个金币", "93", "200", "17", "", "", "1-100", "0", "300", "", "0", "1", "1", "5", "300" },
+		{ "1004", "躲避障碍", "左右躲避障碍20次", "11", "20", "", "", "", "1-100", "0", "200", "", "0", "1", "1", "5", "300" },
+		{ "2001", "跳跃", "跳跃80次", "91", "80", "", "0", "", "1-100", "2", "300", "", "0", "1", "2", "10", "600" },
+		{ "2002", "收集能量豆", "收集50个能量豆", "19", "50", "13", "", "", "1-100", "2", "300", "", "0", "1", "2", "10", "600" },
+		{ "2003", "吃磁铁", "吃到磁铁3次", "28", "3", "", "", "", "1-100", "2", "300", "20009*1", "0", "1", "2", "10", "600" },
+		{ "2004", "下滑", "下滑80次", "92", "80", "", "1", "", "1-100", "2", "300", "", "0", "1", "2", "10", "600" },
+		{ "3001", "单局金币", "一局收集500个金币", "93", "500", "17", "", "", "1-100", "5", "500", "", "0", "0", "3", "20", "1000" },
+		{ "3002", "击杀怪物", "击杀怪物30只", "94", "30", "", "", "", "1-100", "5", "500", "20005*1", "0", "1", "3", "20", "1000" },
+		{ "3003", "躲避障碍", "左右躲避障碍100次", "11", "100", "", "", "", "1-100", "5", "500", "", "0", "1", "3", "20", "1000" },
+		{ "3004", "吃加速", "吃到加速5次", "29", "5", "", "", "", "1-100", "5", "500", "20009*2", "0", "1", "3", "20", "1000" },
 	},
+	-- The daily order: row n gives the missions of day n for the three tiers (easy, medium, hard).
+	-- Past the last row the order wraps to position 0, whose mission id is 0.
 	BaseData_MissionIndex = {
-		{ "1", "1", "1" },
+		{ "1001", "2001", "3001" },
+		{ "1002", "2002", "3002" },
+		{ "1003", "2003", "3003" },
+		{ "1004", "2004", "3004" },
 	},
 	BaseData_Role_Common = { BaseSpeed = 20, BaseSpeed_Endless = 22 },
 	ItemID = { Length = 60 },

@@ -1,0 +1,39 @@
+using dradevan.Item;
+using dradevan.Tools;
+using UnityEngine;
+using UnityPlayer;
+using Xunit;
+
+namespace Game.Tests
+{
+	public class DataTests : PlayerTest
+	{
+		[Fact]
+		public void TheBootReadsTheDataTablesIntoTheGame()
+		{
+			BootToMenu();
+
+			DaoJu_Node_33 magnet = LuaTools.GetItemData(20001);
+			Assert.Equal("磁铁", magnet.textName);
+			Assert.Equal((int)Enum_ItemID.CiTie, magnet.enumIndex);
+			Assert.Equal(new float[] { 8, 10, 12, 14, 16 }, magnet.timeDelay);
+			Assert.Contains(magnet, GodBLL.publicData.list_DaoJu_ShengJi);
+			Assert.Equal((int)Enum_ItemID.Revive_2, GodBLL.publicData.Get_DaoJu_Node_33_From_ID_5(30002).enum_libao[0]);
+			Assert.Null(LuaTools.GetItemData(30025));
+
+			Assert.Equal("130", GodBLL.publicData.List_JiangLi_Stage[3].strStageStarData[(int)Enum_StageStar.TimeSecond]);
+		}
+
+		[Fact]
+		public void MoneyIsSavedEncodedAndReadBackOnTheNextLaunch()
+		{
+			BootToMenu();
+			GodBLL.publicData.attrJinBi = 1234;
+			Assert.NotEqual(1234, PlayerPrefs.GetInt("KeyMoneyNum"));
+
+			Player.Shutdown();
+			BootToMenu();
+			Assert.Equal(1234, GodBLL.publicData.attrJinBi);
+		}
+	}
+}
