@@ -8,11 +8,17 @@ function MainMenu._Init(gameObject, bll, listObject, params)
 	print("MainMenu._Init")
 end
 
+-- A button's paramString names its handler: "Start" calls MainMenu.OnStart, and so on.
 function MainMenu._OnClick_Controller(paramInt, paramString, paramList)
 	print("MainMenu._OnClick_Controller " .. tostring(paramInt) .. " " .. tostring(paramString))
-	if paramString == "Setting" then
-		dradevan.framework.Manager_BLL.LoadViewByName("Setting", MainMenu.bll, false, nil, nil)
+	local handler = MainMenu["On" .. tostring(paramString)]
+	if handler then
+		handler(paramList)
 	end
+end
+
+function MainMenu.OnSetting()
+	dradevan.framework.Manager_BLL.LoadViewByName("Setting", MainMenu.bll, false, nil, nil)
 end
 
 function MainMenu._ReceiveMessage(paramInt, paramString, paramList)
