@@ -81,6 +81,8 @@ namespace UnityEngine
 		/// <summary>Clears the scene and every clock: a fresh player, for the start and for each test.</summary>
 		public static void Reset()
 		{
+			// The player's runtime reads the Chinese code pages (GB2312) as Unity's Mono does.
+			System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
 			foreach (GameObject go in scene.ToArray())
 			{
 				go.destroyed = true;

@@ -69,7 +69,7 @@ namespace dradevan.Tools
 
                         long fileLen = brInRead.ReadInt64();
                         fileData = new byte[fileLen];
-                        brInRead.Read(fileData, 0, fileData.Length);
+                        fileData = brInRead.ReadBytes(fileData.Length);
 
                     }
                 }
