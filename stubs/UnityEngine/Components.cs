@@ -290,10 +290,13 @@ namespace UnityEngine
 		public AnimatorUpdateMode updateMode;
 		public bool applyRootMotion;
 		public string currentState = "";
+		/// <summary>The state the Animator enters each time its object becomes active, as a controller's default state.</summary>
+		public string defaultState;
 		public List<AnimatorState> states = new List<AnimatorState>();
 		public List<AnimatorTransition> transitions = new List<AnimatorTransition>();
 		readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
 		float stateTime;
+		bool wasActive;
 
 		public Animator() { all.Add(this); }
 
@@ -345,7 +348,10 @@ namespace UnityEngine
 			all.RemoveAll(a => a.destroyed);
 			foreach (Animator a in all.ToArray())
 			{
-				if (a.isActiveAndEnabled) a.Tick(a.updateMode == AnimatorUpdateMode.UnscaledTime ? Time.unscaledDeltaTime : Time.deltaTime);
+				bool active = a.isActiveAndEnabled;
+				if (active && !a.wasActive && !string.IsNullOrEmpty(a.defaultState)) a.Play(a.defaultState);
+				a.wasActive = active;
+				if (active) a.Tick(a.updateMode == AnimatorUpdateMode.UnscaledTime ? Time.unscaledDeltaTime : Time.deltaTime);
 			}
 		}
 

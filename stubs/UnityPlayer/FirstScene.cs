@@ -81,6 +81,11 @@ namespace UnityPlayer
 			UIEventListener.Get(Child("No", model.objUpdateAlert.transform)).onClick = go => updater.Click_No();
 			updater.model = model;
 
+			// Touch effects on the screen while the game allows them (ConstValue.isScreenTouch).
+			TouchScreenAction touch = uiRoot.AddComponent<TouchScreenAction>();
+			touch.transPrant = cameraObject.transform;
+			touch.cameraMain = camera;
+
 			Manager_BLL manager = uiRoot.AddComponent<Manager_BLL>();
 			manager.cameraUI = camera;
 			manager.transLayer_Low = low;
