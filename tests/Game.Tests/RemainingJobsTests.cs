@@ -27,6 +27,18 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void ATouchOnTheMenuShowsTheTouchEffectForAMoment()
+		{
+			BootToMenu();
+			UnityPlayer.Player.Command("touch 300 600");
+			Transform effect = UnityPlayer.Player.Find(UnityPlayer.FirstScene.UIRootName + "/Camera").transform.FindChild("touch(Clone)");
+			Assert.True(effect.gameObject.activeSelf);
+
+			PlayerLoop.RunSeconds(1f);
+			Assert.False(effect.gameObject.activeSelf);
+		}
+
+		[Fact]
 		public void TheProvinceIsFoundFromTheIpPage()
 		{
 			BootToMenu();
