@@ -7,12 +7,18 @@ GameData = {
 		Lightmap = "Lightmap", DiWu = "DiWu", Stage = "Stage", Teach = "Teach",
 	},
 	LightmapName = { "LightmapFar-0" },
-	-- One role bundle per role index (Manager_Model.attrRoleIndex).
-	Name_Assetbundle_Role = { "Role_Nvchongke" },
-	-- A row per render setting: fog on (1/0), fog RGB, fog start, fog end, ambient RGB, four spare columns.
+	-- One role bundle per role index (Manager_Model.attrRoleIndex, from 0: the C# side indexes it so).
+	Name_Assetbundle_Role = { [0] = "Role_Nvchongke" },
+	-- A row per render setting (Enum_RenderSetting, from 0): fog on (1/0), fog RGB, fog start, fog end,
+	-- ambient RGB, the directional light's RGB and intensity (%).
 	Data_RenderSetting = {
 		{ 1, 180, 200, 230, 60, 300, 160, 160, 160, 0, 0, 0, 0 },
 		{ 0, 0, 0, 0, 0, 0, 200, 200, 200, 0, 0, 0, 0 },
+		{ 1, 200, 210, 190, 60, 300, 170, 170, 160, 255, 244, 214, 90 },     -- VillageCloudy
+		{ 1, 120, 80, 160, 40, 200, 150, 130, 180, 220, 200, 255, 80 },      -- HuanJing
+		{ 0, 0, 0, 0, 0, 0, 200, 200, 200, 255, 255, 255, 100 },             -- SelectStage
+		{ 1, 190, 220, 250, 80, 350, 190, 190, 190, 255, 244, 214, 100 },    -- CitySunny
+		{ 1, 190, 220, 250, 80, 350, 190, 190, 190, 255, 244, 214, 100 },    -- NSNS_Sunny (every stage's)
 	},
 	-- The tables of the Data_Xml bundle and the Read_Data_33.Enum_ReadType each one is read as
 	-- (1 读取道具, 3 关卡评星, 5 主线任务, 6 活动掉落, 8 钻石掉落, 14 通用技能); items come first.

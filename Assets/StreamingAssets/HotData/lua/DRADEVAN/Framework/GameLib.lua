@@ -4,6 +4,7 @@ GameLib = {}
 -- The data tables live in their own files beside this one.
 package.path = dradevan.Tools.AppTools.DataPath .. "lua/?.lua;" .. package.path
 require("DRADEVAN/Data/GameData")
+require("DRADEVAN/Game/Gaming")
 
 -- What each view is made of; the keys are the ones Manager_View reads.
 local Views = {

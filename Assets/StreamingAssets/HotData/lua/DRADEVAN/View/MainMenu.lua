@@ -1,6 +1,6 @@
 -- MainMenu: the main menu view's Lua class (LuaFramework_BLL calls _Init, _OnClick_Controller,
 -- _ReceiveMessage and _Destroy).
-MainMenu = {}
+MainMenu = MainMenu or {}
 
 function MainMenu._Init(gameObject, bll, listObject, params)
 	MainMenu.gameObject = gameObject

@@ -1,0 +1,104 @@
+-- Gaming: a run started from the main menu (MainMenu.OnStart), and GamingBLL, the run's Lua side that the
+-- C# code calls (GameMainBLL_Evbelio hands its callbacks over to it, and calls GamingBLL.Click_Pause).
+GamingBLL = {}
+MainMenu = MainMenu or {}
+
+local Manager_BLL = dradevan.framework.Manager_BLL
+
+-- The indices Tools_LoadingGame.Update handles, one a frame.
+local LoadSteps = { 20, 30, 34, 36, 38, 40, 42, 44, 46, 50, 56, 60, 66, 70, 90, 100 }
+
+-- The stage the Start button runs: a normal stage (Enum_StageMode 普通关卡 = 0), its index, the role.
+GamingBLL.StageLoadMode = 0
+GamingBLL.StageIndex = 2
+GamingBLL.RoleIndex = 0
+
+function MainMenu.OnStart()
+	local model = Manager_BLL.instance.model
+	model.attrStageLoadMode = GamingBLL.StageLoadMode
+	model.attrStageIndex = GamingBLL.StageIndex
+	model.attrRoleIndex = GamingBLL.RoleIndex
+	GamingBLL.StartLoading()
+end
+
+-- Creates the loader and steps it one index a frame (a per-frame counter of as many calls as steps).
+function GamingBLL.StartLoading()
+	local loading = Tools_LoadingGame.New()
+	local step = 0
+	dradevan.Tools.LuaTools.Counter_Add(-1, function(list, key)
+		step = step + 1
+		local index = LoadSteps[step]
+		print("Tools_LoadingGame.Update " .. index)
+		loading:Update(index)
+		if index == 50 then
+			GamingBLL.SetDelegates()
+		elseif index == 100 then
+			GamingBLL.OnLoaded()
+		end
+	end, nil, false, #LoadSteps, -1)
+end
+
+-- The hero is loaded: the run's callbacks go to GameMainBLL_Evbelio.
+function GamingBLL.SetDelegates()
+	local evbelio = GameMainBLL_Evbelio.instance
+	GamingBLL.evbelio = evbelio
+	evbelio:SetGameDelegate(GamingBLL.OnAddMoney, GamingBLL.OnAddScore, GamingBLL.OnTimeChange, GamingBLL.OnEarnLiBao,
+		GamingBLL.OnShowStageTarget, GamingBLL.OnTriggerShowWin, GamingBLL.OnStartRun, GamingBLL.OnDoSmaller,
+		GamingBLL.OnBuffStageChange_CiTie, GamingBLL.OnAddScoreByDistance)
+end
+
+-- The last step has run (GameMainBLL.GameStart): the menu goes; a stage with an intro path plays it first.
+function GamingBLL.OnLoaded()
+	if MainMenu.bll ~= nil then
+		Manager_BLL.ReleaseView(MainMenu.bll)
+	end
+	if GamingBLL.evbelio.attrHaveCameraPath then
+		GamingBLL.evbelio:StartCameraPath()
+	end
+	print("GamingBLL: the run starts")
+end
+
+-- The intro path is over: the run starts.
+function GamingBLL.OnShowStageTarget()
+	GamingBLL.evbelio:StartRun()
+end
+
+-- Coins collected count in the run's money.
+function GamingBLL.OnAddMoney(num, shake)
+	local money = GamingBLL.evbelio.gameMainBLL.iStageMoney
+	money.attrValue = money.attrValue + num
+	print("GamingBLL: money " .. money.attrValue)
+end
+
+function GamingBLL.OnAddScore(delta, item)
+	local score = GamingBLL.evbelio.gameMainBLL.iStageScore
+	score.attrValue = score.attrValue + delta
+end
+
+function GamingBLL.OnAddScoreByDistance(delta)
+	local score = GamingBLL.evbelio.gameMainBLL.iStageScore
+	score.attrValue = score.attrValue + delta
+end
+
+function GamingBLL.OnTimeChange(time)
+end
+
+function GamingBLL.OnEarnLiBao()
+end
+
+function GamingBLL.OnTriggerShowWin()
+end
+
+function GamingBLL.OnStartRun()
+end
+
+function GamingBLL.OnDoSmaller()
+end
+
+function GamingBLL.OnBuffStageChange_CiTie(isStart)
+end
+
+-- GameMainBLL_Evbelio.PauseAndShowView: the pause view is not part of this run; the game stays paused.
+function GamingBLL.Click_Pause()
+	print("GamingBLL.Click_Pause")
+end
