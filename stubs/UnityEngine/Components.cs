@@ -294,6 +294,7 @@ namespace UnityEngine
 		public List<AnimatorTransition> transitions = new List<AnimatorTransition>();
 		readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
 		float stateTime;
+		string defaultState;
 
 		public Animator() { all.Add(this); }
 
@@ -308,6 +309,14 @@ namespace UnityEngine
 		}
 
 		public void CrossFade(string stateName, float transitionDuration) { Play(stateName); }
+
+		/// <summary>Its object became active: the first time, the state it is in is its default one; later it
+		/// starts that state again, as an animator does when its object is activated again (a pooled effect, say).</summary>
+		internal void Activated()
+		{
+			if (defaultState == null) defaultState = currentState;
+			else Play(defaultState);
+		}
 		public void Stop() { }
 
 		public void SetInteger(string name, int value)

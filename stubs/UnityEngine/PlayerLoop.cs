@@ -251,6 +251,7 @@ namespace UnityEngine
 			{
 				foreach (Component c in g.components.ToArray())
 				{
+					if (active && c is Animator && !c.destroyed && g.activeInHierarchy) ((Animator)c).Activated();
 					MonoBehaviour mb = c as MonoBehaviour;
 					if (mb == null || mb.destroyed) continue;
 					if (active)
