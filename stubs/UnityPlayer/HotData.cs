@@ -129,7 +129,8 @@ namespace UnityPlayer
 	///                            piece in road order (indices into the RoadManager's arrRoadPrefabName)
 	/// and for a Fixed stage the item groups, each followed by its items (indented):
 	///   items STRAIGHT NAME      an item group on that straight, named (its key in the game's group table)
-	///     item ID PREFAB X Y Z   an item at a place in the straight's space (the road runs along +z)
+	///     item ID PREFAB X Y Z   an item at a place in the straight's space (the road runs along +z); it does
+	///                            not move and runs no events (a coin arc, Item_Group, is not written)
 	///     child GROUP X Y Z      one more of the item before it, of group GROUP
 	/// </summary>
 	public static class StageSource
