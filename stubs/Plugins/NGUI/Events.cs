@@ -1,4 +1,4 @@
-// Stand-in for NGUI (the events: EventDelegate, UIEventListener).
+// Stand-in for NGUI (the events: EventDelegate, UIEventListener, and UIButton, whose click runs its onClick list).
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -118,5 +118,16 @@ public class UIEventListener : MonoBehaviour
 		UIEventListener listener = go.GetComponent<UIEventListener>();
 		if (listener == null) listener = go.AddComponent<UIEventListener>();
 		return listener;
+	}
+}
+
+/// <summary>A button: a click on its object runs the delegates of onClick (as a prefab sets them up).</summary>
+public class UIButton : MonoBehaviour
+{
+	public List<EventDelegate> onClick = new List<EventDelegate>();
+
+	void OnClick()
+	{
+		if (enabled) EventDelegate.Execute(onClick);
 	}
 }

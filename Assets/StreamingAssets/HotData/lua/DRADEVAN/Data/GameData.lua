@@ -64,5 +64,6 @@ TextData = {
 	Info_PayChannelClosed = "支付通道暂时关闭",
 	Info_NoPayChannel = "没有可用的支付方式",
 	Info_CannotFindSimCard = "没有找到SIM卡",
+	Info_QuitGame = "确定要退出游戏吗？",
 }
 

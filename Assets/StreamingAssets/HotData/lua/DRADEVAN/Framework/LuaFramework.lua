@@ -2,6 +2,7 @@
 LuaFramework = {}
 
 local Manager_BLL = dradevan.framework.Manager_BLL
+local MessageBox = luanet.import_type("MessageBox")
 
 function LuaFramework._Standby()
 	print("LuaFramework._Standby")
@@ -33,8 +34,10 @@ end
 function LuaFramework.ReleaseData()
 end
 
+-- The quit dialog the back key opens (GodBLL.Update): yes quits the game, no gives it back (GodBLL.CancelQuit_SDK).
 function LuaFramework.ShowMessageBox_QuitGame()
-	dradevan.Tools.LuaTools.ApplicationQuit()
+	MessageBox.ShowMessageBox(MessageBox.Enum_Type.ButtonYesNo, TextData.Info_QuitGame,
+		dradevan.Tools.LuaTools.ApplicationQuit, function() GodBLL.instance:CancelQuit_SDK() end, true)
 end
 
 function LuaFramework.ShowMessageBox_Quit_BaiDu()
