@@ -7,6 +7,17 @@ namespace Game.Tests
 	public class MenuTests : PlayerTest
 	{
 		const string BoxPath = FirstScene.UIRootName + "/Pool_God/MessageBox(Clone)";
+		const string SettingPath = FirstScene.UIRootName + "/Camera/Layer_High/Setting";
+
+		static AudioSource Music { get { return SoundManager.instance.GetComponentInChildren<AudioSource>(); } }
+
+		// The switches live in statics, which a device's next process starts afresh: the next test's player too.
+		public override void Dispose()
+		{
+			SoundManager.soundOn = true;
+			GodBLL.quality = Enum_Quality.High;
+			base.Dispose();
+		}
 
 		[Fact]
 		public void TheBackKeyShowsTheQuitDialogWhoseYesQuitsTheGame()
@@ -33,6 +44,44 @@ namespace Game.Tests
 			Assert.Null(Player.Find(BoxPath));
 			PlayerLoop.Run(10);
 			Assert.False(PlayerLoop.quitRequested);
+		}
+	
+
+		[Fact]
+		public void MusicSwitchedOffInTheSettingsStopsAndStaysOffOnTheNextLaunch()
+		{
+			BootToMenu();
+			PlayerLoop.Run(5);
+			Assert.True(Music.isPlaying);
+			Assert.Equal("Back_Menu", Music.clip.name);
+
+			Player.Click(MenuPath + "/Button_Setting");
+			Player.Click(SettingPath + "/Button_Music");
+			Assert.False(Music.isPlaying);
+			Assert.Equal(0, PlayerPrefs.GetInt("SoundBack"));
+			Assert.Equal("关", Player.Find(SettingPath + "/Button_Music/State").GetComponent<UILabel>().text);
+
+			Player.Shutdown();
+			BootToMenu();
+			PlayerLoop.Run(5);
+			Assert.False(SoundManager.soundOn);
+			Assert.Null(Music);
+		}
+
+		[Fact]
+		public void QualityChangedInTheSettingsIsSavedAndLowTurnsTheFogOff()
+		{
+			BootToMenu();
+			Player.Click(MenuPath + "/Button_Setting");
+			Player.Click(SettingPath + "/Button_Quality");
+			Assert.Equal(Enum_Quality.Low, GodBLL.quality);
+			Assert.Equal((int)Enum_Quality.Low, PlayerPrefs.GetInt("KeyQuality"));
+			Assert.False(RenderSettings.fog);
+
+			Player.Click(SettingPath + "/Button_Quality");
+			Assert.Equal((int)Enum_Quality.Medium, PlayerPrefs.GetInt("KeyQuality"));
+			Assert.True(RenderSettings.fog);
+			Assert.Equal(60f, RenderSettings.fogStartDistance);
 		}
 	}
 }

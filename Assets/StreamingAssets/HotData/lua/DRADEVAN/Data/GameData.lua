@@ -14,6 +14,8 @@ GameData = {
 		{ 1, 180, 200, 230, 60, 300, 160, 160, 160, 0, 0, 0, 0 },
 		{ 0, 0, 0, 0, 0, 0, 200, 200, 200, 0, 0, 0, 0 },
 	},
+	-- The menus' row of Data_RenderSetting (Enum_RenderSetting.SelectHero).
+	RenderSetting_Menu = 0,
 	-- The tables of the Data_Xml bundle and the Read_Data_33.Enum_ReadType each one is read as
 	-- (1 读取道具, 3 关卡评星, 5 主线任务, 6 活动掉落, 8 钻石掉落, 14 通用技能); items come first.
 	DataInfo_Excel = {
@@ -65,5 +67,9 @@ TextData = {
 	Info_NoPayChannel = "没有可用的支付方式",
 	Info_CannotFindSimCard = "没有找到SIM卡",
 	Info_QuitGame = "确定要退出游戏吗？",
+	Info_On = "开",
+	Info_Off = "关",
+	-- By Enum_Quality: Low, Medium, High.
+	Quality = { "低", "中", "高" },
 }
 

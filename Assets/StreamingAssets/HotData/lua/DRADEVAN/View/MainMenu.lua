@@ -6,6 +6,7 @@ function MainMenu._Init(gameObject, bll, listObject, params)
 	MainMenu.gameObject = gameObject
 	MainMenu.bll = bll
 	print("MainMenu._Init")
+	SoundManager.PlaySoundBack_Evbelio("Back_Menu", true, false, 1)
 end
 
 -- A button's paramString names its handler: "Start" calls MainMenu.OnStart, and so on.

@@ -1,14 +1,34 @@
--- Setting: the settings view's Lua class.
+-- Setting: the settings view's Lua class: background music and sound effects on or off (SoundManager, saved in
+-- its PlayerPrefs), the render quality (GodBLL.quality, saved as KeyQuality) applied to the render setting.
 Setting = {}
+
+local model = dradevan.framework.Manager_BLL.instance.model
 
 function Setting._Init(gameObject, bll, listObject, params)
 	Setting.bll = bll
+	Setting.labels = { listObject[0]:GetComponent("UILabel"), listObject[1]:GetComponent("UILabel"), listObject[2]:GetComponent("UILabel") }
+	Setting.Show()
+end
+
+function Setting.Show()
+	Setting.labels[1].text = model.attrSoundBackOn and TextData.Info_On or TextData.Info_Off
+	Setting.labels[2].text = model.attrSoundEffectOn and TextData.Info_On or TextData.Info_Off
+	Setting.labels[3].text = TextData.Quality[model.attrQuality + 1]
 end
 
 function Setting._OnClick_Controller(paramInt, paramString, paramList)
 	if paramString == "Close" then
 		dradevan.framework.Manager_BLL.ReleaseView(Setting.bll)
+		return
+	elseif paramString == "Music" then
+		model.attrSoundBackOn = not model.attrSoundBackOn
+	elseif paramString == "Effect" then
+		model.attrSoundEffectOn = not model.attrSoundEffectOn
+	elseif paramString == "Quality" then
+		model.attrQuality = (model.attrQuality + 1) % #TextData.Quality
+		GodBLL.SetRenderSetting(GameData.RenderSetting_Menu)
 	end
+	Setting.Show()
 end
 
 function Setting._ReceiveMessage(paramInt, paramString, paramList)
@@ -16,4 +36,5 @@ end
 
 function Setting._Destroy()
 	Setting.bll = nil
+	Setting.labels = nil
 end
