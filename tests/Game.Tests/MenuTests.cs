@@ -1,3 +1,6 @@
+using dradevan.Item;
+using dradevan.Tools;
+using dradevan.Tools.android;
 using UnityEngine;
 using UnityPlayer;
 using Xunit;
@@ -8,6 +11,8 @@ namespace Game.Tests
 	{
 		const string BoxPath = FirstScene.UIRootName + "/Pool_God/MessageBox(Clone)";
 		const string SettingPath = FirstScene.UIRootName + "/Camera/Layer_High/Setting";
+		const string ShopPath = FirstScene.UIRootName + "/Camera/Layer_High/Shop";
+		const string Paid = "54486792";
 
 		static AudioSource Music { get { return SoundManager.instance.GetComponentInChildren<AudioSource>(); } }
 
@@ -82,6 +87,32 @@ namespace Game.Tests
 			Assert.Equal((int)Enum_Quality.Medium, PlayerPrefs.GetInt("KeyQuality"));
 			Assert.True(RenderSettings.fog);
 			Assert.Equal(60f, RenderSettings.fogStartDistance);
+		}
+	
+
+		[Fact]
+		public void AShopPayAnsweredUnpaidGivesNothingAndOnlyAPaidAnswerGivesTheGoods()
+		{
+			var log = new System.Collections.Generic.List<string>();
+			Application.RegisterLogCallback((text, stack, type) => log.Add(text));
+			BootToMenu();
+			Player.Click(MenuPath + "/Button_Shop");
+			Player.Click(ShopPath + "/Button_LiBao");
+			Assert.Equal("[00ff00]29[-]元", Player.Find(ShopPath + "/ZhiFu/JiaGe").GetComponent<UILabel>().text);
+			Player.Click(ShopPath + "/ZhiFu/Button_OK");
+			Assert.Contains("[Android] AndroidObject.ShowMessage1(80043099)", log);
+			Assert.Contains("info 支付未完成", log);
+			Assert.Equal(0, LuaTools.GetItemNum((int)Enum_ItemID.Revive_2));
+			Assert.Equal(0, GodBLL.publicData.attrJinBi);
+
+			// The test answers the gift pack's pay as paid, before the device's own answer comes.
+			Player.Click(ShopPath + "/Button_LiBao");
+			UICamera.Click(Player.Find(ShopPath + "/ZhiFu/Button_OK"));
+			AndroidManager.instance.ShowMessage1(Paid);
+			PlayerLoop.Step();
+			Assert.Equal(3, LuaTools.GetItemNum((int)Enum_ItemID.Revive_2));
+			Assert.Equal(5000, GodBLL.publicData.attrJinBi);
+			Application.RegisterLogCallback(null);
 		}
 	}
 }

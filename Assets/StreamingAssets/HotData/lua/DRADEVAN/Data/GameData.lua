@@ -67,6 +67,7 @@ TextData = {
 	Info_NoPayChannel = "没有可用的支付方式",
 	Info_CannotFindSimCard = "没有找到SIM卡",
 	Info_QuitGame = "确定要退出游戏吗？",
+	Info_PayNotDone = "支付未完成",
 	Info_On = "开",
 	Info_Off = "关",
 	-- By Enum_Quality: Low, Medium, High.

@@ -4,11 +4,13 @@ GameLib = {}
 -- The data tables live in their own files beside this one.
 package.path = dradevan.Tools.AppTools.DataPath .. "lua/?.lua;" .. package.path
 require("DRADEVAN/Data/GameData")
+require("DRADEVAN/Data/Data_Pay")
 
 -- What each view is made of; the keys are the ones Manager_View reads.
 local Views = {
 	MainMenu = { bundleName = "MainMenu", relatedAsset = "", haveCamera = false, sortType = "LowOrder", cameraDepth = 0 },
 	Setting = { bundleName = "Setting", relatedAsset = "", haveCamera = false, sortType = "HighOrder", cameraDepth = 0 },
+	Shop = { bundleName = "Shop", relatedAsset = "", haveCamera = false, sortType = "HighOrder", cameraDepth = 0 },
 }
 
 function GameLib.GetViewData(viewName)
