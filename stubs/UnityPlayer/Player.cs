@@ -153,10 +153,12 @@ namespace UnityPlayer
 					Click(line.Substring(line.IndexOf(' ') + 1).Trim());
 					break;
 				case "drag":
-					GameObject dragged = Find(w[1]);
-					if (dragged == null) throw new ArgumentException("drag: no active object at " + w[1]);
+					// The path may hold spaces ("UI Root/…"): the last two words are DX and DY.
+					string dragPath = string.Join(" ", w, 1, w.Length - 3);
+					GameObject dragged = Find(dragPath);
+					if (dragged == null) throw new ArgumentException("drag: no active object at " + dragPath);
 					UICamera.Press(dragged, true);
-					UICamera.Drag(dragged, new Vector2(Num(w[2]), Num(w[3])));
+					UICamera.Drag(dragged, new Vector2(Num(w[w.Length - 2]), Num(w[w.Length - 1])));
 					UICamera.Press(dragged, false);
 					PlayerLoop.Step();
 					break;

@@ -12,6 +12,7 @@ namespace Game.Tests
 		const string BoxPath = FirstScene.UIRootName + "/Pool_God/MessageBox(Clone)";
 		const string SettingPath = FirstScene.UIRootName + "/Camera/Layer_High/Setting";
 		const string ShopPath = FirstScene.UIRootName + "/Camera/Layer_High/Shop";
+		const string RolePath = FirstScene.UIRootName + "/Camera/Layer_High/Role";
 		const string Paid = "54486792";
 
 		static AudioSource Music { get { return SoundManager.instance.GetComponentInChildren<AudioSource>(); } }
@@ -113,6 +114,46 @@ namespace Game.Tests
 			Assert.Equal(3, LuaTools.GetItemNum((int)Enum_ItemID.Revive_2));
 			Assert.Equal(5000, GodBLL.publicData.attrJinBi);
 			Application.RegisterLogCallback(null);
+		}
+	
+
+		[Fact]
+		public void ALockedRoleStaysLockedUnpaidAndOncePaidIsChosenAndSaved()
+		{
+			BootToMenu();
+			Player.Click(MenuPath + "/Button_Role");
+			PlayerLoop.RunSeconds(1f);
+			Player.Command("drag " + RolePath + "/DragArea -200 0");
+			PlayerLoop.RunSeconds(1f);
+			Assert.True(Role3D_Evbelio.instance.IsMyHeroStand(Player.Find(RolePath + "/Role3D/Heroes/Role_Lgn").transform));
+			Assert.Equal("理工男", Player.Find(RolePath + "/Info/Name").GetComponent<UILabel>().text);
+
+			Player.Click(RolePath + "/Button_Buy");
+			Player.Click(RolePath + "/Button_Use");
+			Assert.False(LuaTools.IsRoleUnlocked(2));
+			Assert.False(PlayerPrefs.HasKey("KeyUseForm"));
+			Player.Click(RolePath + "/Button_Upgrade");
+			Assert.False(MessageBox.isShow);
+
+			// The test answers the role's pay as paid, before the device's own answer comes.
+			UICamera.Click(Player.Find(RolePath + "/Button_Buy"));
+			AndroidManager.instance.ShowMessage1(Paid);
+			PlayerLoop.Step();
+			Assert.True(LuaTools.IsRoleUnlocked(2));
+			Assert.Null(Player.Find(RolePath + "/Button_Buy"));
+			Player.Click(RolePath + "/Button_Use");
+			Assert.Equal(2, PlayerPrefs.GetInt("KeyUseForm"));
+
+			Player.Click(RolePath + "/Button_Upgrade");
+			Assert.Equal("金币不足", Player.Find(BoxPath + "/Info").GetComponent<UILabel>().text);
+			Player.Click(BoxPath + "/ButtonOK/Button_Middle");
+			Assert.False(MessageBox.isShow);
+
+			Player.Shutdown();
+			BootToMenu();
+			Assert.Equal(RoleData.NSNS_FormType.Lgn, GodBLL.formType_NSNS);
+			Player.Click(MenuPath + "/Button_Role");
+			Assert.Equal(2, Role3D_Evbelio.instance.GetRoleIndex());
 		}
 	}
 }

@@ -8,7 +8,9 @@ GameData = {
 	},
 	LightmapName = { "LightmapFar-0" },
 	-- One role bundle per role index (Manager_Model.attrRoleIndex).
-	Name_Assetbundle_Role = { "Role_Nvchongke" },
+	Name_Assetbundle_Role = { "Role_Nvchongke", "Role_Lgn", "Role_Dabai" },
+	-- The RoleData.NSNS_FormType name of each role index (its PlayerPrefs keys Unlock_<name>, KeyLevel_<name>).
+	Role_FormName = { "Dama", "Lgn", "Dabai" },
 	-- A row per render setting: fog on (1/0), fog RGB, fog start, fog end, ambient RGB, four spare columns.
 	Data_RenderSetting = {
 		{ 1, 180, 200, 230, 60, 300, 160, 160, 160, 0, 0, 0, 0 },
@@ -68,6 +70,7 @@ TextData = {
 	Info_CannotFindSimCard = "没有找到SIM卡",
 	Info_QuitGame = "确定要退出游戏吗？",
 	Info_PayNotDone = "支付未完成",
+	Info_NoJinBi = "金币不足",
 	Info_On = "开",
 	Info_Off = "关",
 	-- By Enum_Quality: Low, Medium, High.

@@ -18,6 +18,10 @@ function MainMenu._OnClick_Controller(paramInt, paramString, paramList)
 	end
 end
 
+function MainMenu.OnRole()
+	dradevan.framework.Manager_BLL.LoadViewByName("Role", MainMenu.bll, false, nil, nil)
+end
+
 function MainMenu.OnShop()
 	dradevan.framework.Manager_BLL.LoadViewByName("Shop", MainMenu.bll, false, nil, nil)
 end
