@@ -13,6 +13,7 @@ namespace Game.Tests
 		const string SettingPath = FirstScene.UIRootName + "/Camera/Layer_High/Setting";
 		const string ShopPath = FirstScene.UIRootName + "/Camera/Layer_High/Shop";
 		const string RolePath = FirstScene.UIRootName + "/Camera/Layer_High/Role";
+		const string SignInPath = FirstScene.UIRootName + "/Camera/Layer_High/SignIn";
 		const string Paid = "54486792";
 
 		static AudioSource Music { get { return SoundManager.instance.GetComponentInChildren<AudioSource>(); } }
@@ -154,6 +155,35 @@ namespace Game.Tests
 			Assert.Equal(RoleData.NSNS_FormType.Lgn, GodBLL.formType_NSNS);
 			Player.Click(MenuPath + "/Button_Role");
 			Assert.Equal(2, Role3D_Evbelio.instance.GetRoleIndex());
+		}
+	
+
+		static int DateValue(System.DateTime d) { return d.Year * 10000 + d.Month * 100 + d.Day; }
+
+		[Fact]
+		public void TheSignInAwardIsGivenOnceADay()
+		{
+			BootToMenu();
+			Player.Click(MenuPath + "/Button_SignIn");
+			Assert.Equal("暂无活动", Player.Find(SignInPath + "/Activity").GetComponent<UILabel>().text);
+			Player.Click(SignInPath + "/Button_LingQu");
+			Assert.Equal(500, GodBLL.publicData.attrJinBi);
+			Assert.Equal(1, LuaTools.GetItemNum((int)Enum_ItemID.Revive));
+			Assert.Equal(0, LuaTools.GetSignInDeltaDays());
+
+			Player.Click(SignInPath + "/Button_LingQu");
+			Assert.Equal("今天已经签到过了", Player.Find(BoxPath + "/Info").GetComponent<UILabel>().text);
+			Player.Click(BoxPath + "/ButtonOK/Button_Middle");
+			Assert.Equal(500, GodBLL.publicData.attrJinBi);
+
+			// A day later the award is given again; a last sign-in after today gives nothing.
+			PlayerPrefs.SetInt("Evbelio_LastSignInDate", DateValue(System.DateTime.Today.AddDays(-1)));
+			Player.Click(SignInPath + "/Button_LingQu");
+			Assert.Equal(1000, GodBLL.publicData.attrJinBi);
+			PlayerPrefs.SetInt("Evbelio_LastSignInDate", DateValue(System.DateTime.Today.AddDays(1)));
+			Player.Click(SignInPath + "/Button_LingQu");
+			Assert.Equal(1000, GodBLL.publicData.attrJinBi);
+			Player.Click(BoxPath + "/ButtonOK/Button_Middle");
 		}
 	}
 }

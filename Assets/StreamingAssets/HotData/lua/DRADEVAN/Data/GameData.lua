@@ -56,6 +56,11 @@ GameData = {
 		{ "1003", "2003", "3003" },
 		{ "1004", "2004", "3004" },
 	},
+	-- The daily sign-in award: items of Data_Xml by id, with the name, icon and count AwardModel shows.
+	SignIn_Award = {
+		{ id = 40005, name = "金币", iconName = "XiaoJinBi", num = 500 },
+		{ id = 20010, name = "复活", iconName = "Revive", num = 1 },
+	},
 	BaseData_Role_Common = { BaseSpeed = 20, BaseSpeed_Endless = 22 },
 	ItemID = { Length = 60 },
 	TeachDialog = { "向左滑动，换到左边的跑道", "向右滑动，换到右边的跑道", "向上滑动，跳过障碍", "向下滑动，滑过障碍", "吃到金币会加分" },
@@ -71,6 +76,9 @@ TextData = {
 	Info_QuitGame = "确定要退出游戏吗？",
 	Info_PayNotDone = "支付未完成",
 	Info_NoJinBi = "金币不足",
+	Info_SignedIn = "今天已经签到过了",
+	Info_ActivityOpen = "活动进行中",
+	Info_NoActivity = "暂无活动",
 	Info_On = "开",
 	Info_Off = "关",
 	-- By Enum_Quality: Low, Medium, High.

@@ -26,6 +26,10 @@ function MainMenu.OnShop()
 	dradevan.framework.Manager_BLL.LoadViewByName("Shop", MainMenu.bll, false, nil, nil)
 end
 
+function MainMenu.OnSignIn()
+	dradevan.framework.Manager_BLL.LoadViewByName("SignIn", MainMenu.bll, false, nil, nil)
+end
+
 function MainMenu.OnSetting()
 	dradevan.framework.Manager_BLL.LoadViewByName("Setting", MainMenu.bll, false, nil, nil)
 end
