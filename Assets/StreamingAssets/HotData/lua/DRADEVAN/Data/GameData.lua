@@ -7,8 +7,11 @@ GameData = {
 		Lightmap = "Lightmap", DiWu = "DiWu", Stage = "Stage", Teach = "Teach",
 	},
 	LightmapName = { "LightmapFar-0" },
-	-- One role bundle per role index (Manager_Model.attrRoleIndex, from 0: the C# side indexes it so).
-	Name_Assetbundle_Role = { [0] = "Role_Nvchongke" },
+	-- The role bundle of each role index (Manager_Model.attrRoleIndex, which is the RoleData.NSNS_FormType):
+	-- the run indexes it from 0, the role view shows the roles from 1.
+	Name_Assetbundle_Role = { [0] = "Role_Nvchongke", "Role_Dama", "Role_Lgn", "Role_Dabai" },
+	-- The RoleData.NSNS_FormType name of each role index (its PlayerPrefs keys Unlock_<name>, KeyLevel_<name>).
+	Role_FormName = { [0] = "Nvchongke", "Dama", "Lgn", "Dabai" },
 	-- A row per render setting (Enum_RenderSetting, from 0): fog on (1/0), fog RGB, fog start, fog end,
 	-- ambient RGB, the directional light's RGB and intensity (%).
 	Data_RenderSetting = {
@@ -20,6 +23,8 @@ GameData = {
 		{ 1, 190, 220, 250, 80, 350, 190, 190, 190, 255, 244, 214, 100 },    -- CitySunny
 		{ 1, 190, 220, 250, 80, 350, 190, 190, 190, 255, 244, 214, 100 },    -- NSNS_Sunny (every stage's)
 	},
+	-- The menus' row of Data_RenderSetting (Enum_RenderSetting.SelectHero).
+	RenderSetting_Menu = 0,
 	-- The tables of the Data_Xml bundle and the Read_Data_33.Enum_ReadType each one is read as
 	-- (1 读取道具, 3 关卡评星, 5 主线任务, 6 活动掉落, 8 钻石掉落, 14 通用技能); items come first.
 	DataInfo_Excel = {
@@ -58,6 +63,11 @@ GameData = {
 		{ "1003", "2003", "3003" },
 		{ "1004", "2004", "3004" },
 	},
+	-- The daily sign-in award: items of Data_Xml by id, with the name, icon and count AwardModel shows.
+	SignIn_Award = {
+		{ id = 40005, name = "金币", iconName = "XiaoJinBi", num = 500 },
+		{ id = 20010, name = "复活", iconName = "Revive", num = 1 },
+	},
 	BaseData_Role_Common = { BaseSpeed = 20, BaseSpeed_Endless = 22 },
 	ItemID = { Length = 60 },
 	TeachDialog = { "向左滑动，换到左边的跑道", "向右滑动，换到右边的跑道", "向上滑动，跳过障碍", "向下滑动，滑过障碍", "吃到金币会加分" },
@@ -70,5 +80,15 @@ TextData = {
 	Info_PayChannelClosed = "支付通道暂时关闭",
 	Info_NoPayChannel = "没有可用的支付方式",
 	Info_CannotFindSimCard = "没有找到SIM卡",
+	Info_QuitGame = "确定要退出游戏吗？",
+	Info_PayNotDone = "支付未完成",
+	Info_NoJinBi = "金币不足",
+	Info_SignedIn = "今天已经签到过了",
+	Info_ActivityOpen = "活动进行中",
+	Info_NoActivity = "暂无活动",
+	Info_On = "开",
+	Info_Off = "关",
+	-- By Enum_Quality: Low, Medium, High.
+	Quality = { "低", "中", "高" },
 }
 

@@ -8,16 +8,16 @@ local Manager_BLL = dradevan.framework.Manager_BLL
 -- The indices Tools_LoadingGame.Update handles, one a frame.
 local LoadSteps = { 20, 30, 34, 36, 38, 40, 42, 44, 46, 50, 56, 60, 66, 70, 90, 100 }
 
--- The stage the Start button runs: a normal stage (Enum_StageMode 普通关卡 = 0), its index, the role.
+-- The stage the Start button runs: a normal stage (Enum_StageMode 普通关卡 = 0) and its index.
 GamingBLL.StageLoadMode = 0
 GamingBLL.StageIndex = 2
-GamingBLL.RoleIndex = 0
 
+-- The run takes the role the player uses (saved as KeyUseForm when chosen; role 0 until then).
 function MainMenu.OnStart()
 	local model = Manager_BLL.instance.model
 	model.attrStageLoadMode = GamingBLL.StageLoadMode
 	model.attrStageIndex = GamingBLL.StageIndex
-	model.attrRoleIndex = GamingBLL.RoleIndex
+	model.attrRoleIndex = dradevan.Tools.LuaTools.PlayerPrefs_GetInt("KeyUseForm", 0)
 	GamingBLL.StartLoading()
 end
 

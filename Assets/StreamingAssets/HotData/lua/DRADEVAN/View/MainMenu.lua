@@ -6,6 +6,7 @@ function MainMenu._Init(gameObject, bll, listObject, params)
 	MainMenu.gameObject = gameObject
 	MainMenu.bll = bll
 	print("MainMenu._Init")
+	SoundManager.PlaySoundBack_Evbelio("Back_Menu", true, false, 1)
 end
 
 -- A button's paramString names its handler: "Start" calls MainMenu.OnStart, and so on.
@@ -15,6 +16,18 @@ function MainMenu._OnClick_Controller(paramInt, paramString, paramList)
 	if handler then
 		handler(paramList)
 	end
+end
+
+function MainMenu.OnRole()
+	dradevan.framework.Manager_BLL.LoadViewByName("Role", MainMenu.bll, false, nil, nil)
+end
+
+function MainMenu.OnShop()
+	dradevan.framework.Manager_BLL.LoadViewByName("Shop", MainMenu.bll, false, nil, nil)
+end
+
+function MainMenu.OnSignIn()
+	dradevan.framework.Manager_BLL.LoadViewByName("SignIn", MainMenu.bll, false, nil, nil)
 end
 
 function MainMenu.OnSetting()
