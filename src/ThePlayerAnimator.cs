@@ -4,7 +4,7 @@ using UnityEngine;
 /// The animator of a hero model, on the model under the hero: the hero's code sets its state
 /// parameters ("iAnimatorState", "iLegOnlyLayerState"), plays states by name ("sprint.sprint",
 /// "JieLi.ReadyToJieLi", ...) and changes its speed and update mode through it. myBody holds the
-/// model's mount points.
+/// model's mount points. The clips' events arrive on the model, and are handed on to the hero.
 /// </summary>
 public class ThePlayerAnimator : MonoBehaviour
 {
@@ -54,4 +54,22 @@ public class ThePlayerAnimator : MonoBehaviour
 	{
 		playerAnimator.updateMode = mode;
 	}
+
+	PlayerManager Hero()
+	{
+		return GetComponentInParent<PlayerManager>();
+	}
+
+	#region clip events of the hero's animations
+	void JumpEnd() { Hero().JumpEnd(); }
+	void AttackEnd() { Hero().AttackEnd(); }
+	void HurtPoint() { Hero().HurtPoint(); }
+	void SheathEnd() { Hero().SheathEnd(); }
+	void JieLiEnd() { Hero().JieLiEnd(); }
+	void HeroShowEnd() { Hero().HeroShowEnd(); }
+	void SGShowEnd() { Hero().SGShowEnd(); }
+	void CCShowEnd() { Hero().CCShowEnd(); }
+	void DeadToCircle() { Hero().DeadToCircle(); }
+	void SoundJiaoBu() { Hero().SoundJiaoBu(); }
+	#endregion
 }

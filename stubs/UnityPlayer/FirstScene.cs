@@ -4,7 +4,6 @@
 using dradevan.framework;
 using dradevan.Tools;
 using dradevan.Tools.android;
-using PathologicalGames;
 using UnityEngine;
 
 namespace UnityPlayer
@@ -49,9 +48,9 @@ namespace UnityPlayer
 			GameObject android = Make("AndroidObject");
 			android.AddComponent<AndroidManager>();
 
-			// The pool the sound manager plays its clips from.
-			GameObject soundPool = Make("Pool_Sound");
-			soundPool.AddComponent<SpawnPool>().poolName = Enum_PoolName.Sound.ToString();
+			// The pool the sound manager plays its effects from (a prefab the scene holds, in Resources/Scene).
+			GameObject soundPool = (GameObject)Object.Instantiate(Resources.Load("Scene/Pool_Sound"));
+			soundPool.name = "Pool_Sound";
 
 			// The NGUI root with its camera, the view layers and the update screen.
 			GameObject uiRoot = Make(UIRootName);
@@ -94,7 +93,7 @@ namespace UnityPlayer
 			manager.transParent_UI_HaveCamera = haveCamera.transform;
 			manager.objUpdate = update;
 
-			foreach (GameObject root in new[] { god, android, soundPool, uiRoot }) root.SetActive(true);
+			foreach (GameObject root in new[] { god, android, uiRoot }) root.SetActive(true);
 		}
 	}
 }
