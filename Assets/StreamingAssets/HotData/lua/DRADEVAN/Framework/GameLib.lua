@@ -11,6 +11,7 @@ require("DRADEVAN/Data/Data_Pay")
 local Views = {
 	MainMenu = { bundleName = "MainMenu", relatedAsset = "", haveCamera = false, sortType = "LowOrder", cameraDepth = 0 },
 	Setting = { bundleName = "Setting", relatedAsset = "", haveCamera = false, sortType = "HighOrder", cameraDepth = 0 },
+	SelectStage = { bundleName = "SelectStage", relatedAsset = "", haveCamera = false, sortType = "HighOrder", cameraDepth = 0 },
 	Role = { bundleName = "Role", relatedAsset = "", haveCamera = false, sortType = "HighOrder", cameraDepth = 0 },
 	SignIn = { bundleName = "SignIn", relatedAsset = "", haveCamera = false, sortType = "HighOrder", cameraDepth = 0 },
 	Shop = { bundleName = "Shop", relatedAsset = "", haveCamera = false, sortType = "HighOrder", cameraDepth = 0 },

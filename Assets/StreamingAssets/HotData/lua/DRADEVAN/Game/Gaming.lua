@@ -8,15 +8,21 @@ local Manager_BLL = dradevan.framework.Manager_BLL
 -- The indices Tools_LoadingGame.Update handles, one a frame.
 local LoadSteps = { 20, 30, 34, 36, 38, 40, 42, 44, 46, 50, 56, 60, 66, 70, 90, 100 }
 
--- The stage the Start button runs: a normal stage (Enum_StageMode 普通关卡 = 0) and its index.
-GamingBLL.StageLoadMode = 0
-GamingBLL.StageIndex = 2
+-- The stages a run can play, by the name of their button in the stage view (View/SelectStage.lua): the stage
+-- mode (Enum_StageMode: 0 普通关卡, …) and the stage index. The main menu's Start button plays Stage2.
+GamingBLL.Stages = {
+	Stage2 = { mode = 0, index = 2 },
+}
 
--- The run takes the role the player uses (saved as KeyUseForm when chosen; role 0 until then).
 function MainMenu.OnStart()
+	GamingBLL.Start(GamingBLL.Stages.Stage2)
+end
+
+-- A run of the stage, with the role the player uses (saved as KeyUseForm when chosen; role 0 until then).
+function GamingBLL.Start(stage)
 	local model = Manager_BLL.instance.model
-	model.attrStageLoadMode = GamingBLL.StageLoadMode
-	model.attrStageIndex = GamingBLL.StageIndex
+	model.attrStageLoadMode = stage.mode
+	model.attrStageIndex = stage.index
 	model.attrRoleIndex = dradevan.Tools.LuaTools.PlayerPrefs_GetInt("KeyUseForm", 0)
 	GamingBLL.StartLoading()
 end
@@ -47,8 +53,11 @@ function GamingBLL.SetDelegates()
 		GamingBLL.OnBuffStageChange_CiTie, GamingBLL.OnAddScoreByDistance)
 end
 
--- The last step has run (GameMainBLL.GameStart): the menu goes; a stage with an intro path plays it first.
+-- The last step has run (GameMainBLL.GameStart): the menus go; a stage with an intro path plays it first.
 function GamingBLL.OnLoaded()
+	if SelectStage ~= nil and SelectStage.bll ~= nil then
+		Manager_BLL.ReleaseView(SelectStage.bll)
+	end
 	if MainMenu.bll ~= nil then
 		Manager_BLL.ReleaseView(MainMenu.bll)
 	end

@@ -41,3 +41,7 @@ function MainMenu._Destroy()
 	MainMenu.gameObject = nil
 	MainMenu.bll = nil
 end
+
+function MainMenu.OnStages()
+	dradevan.framework.Manager_BLL.LoadViewByName("SelectStage", MainMenu.bll, false, nil, nil)
+end
