@@ -61,25 +61,31 @@ public class PlayerView : MonoBehaviour
 	/// </summary>
 	public void ActionAfterDead(bool flag)
 	{
-		List<ItemNode> list = GetItemsAhead();
-		for (int i = 0; i < list.Count; i++)
+		foreach (ItemNode item in ThingsInTheWay())
 		{
-			ItemNode item = list[i];
-			bool isEnemy = IsEnemy(item);
-			if (!isEnemy && !IsObstacle(item))
-			{
-				continue;
-			}
-			if (isEnemy && bBossFighting)
-			{
-				continue;
-			}
 			item.HideTriggers();
 			if (flag)
 			{
-				FlyAway(item, isEnemy, Enum_ItemFlyType.FlyOutOfView);
+				FlyAway(item, IsEnemy(item), Enum_ItemFlyType.FlyOutOfView);
 			}
 		}
+	}
+
+	/// <summary>
+	/// The obstacles and enemies in view, but the enemies of a boss fight.
+	/// </summary>
+	List<ItemNode> ThingsInTheWay()
+	{
+		List<ItemNode> list = new List<ItemNode>();
+		foreach (ItemNode item in GetItemsAhead())
+		{
+			bool isEnemy = IsEnemy(item);
+			if ((isEnemy || IsObstacle(item)) && !(isEnemy && bBossFighting))
+			{
+				list.Add(item);
+			}
+		}
+		return list;
 	}
 
 	/// <summary>
@@ -131,21 +137,10 @@ public class PlayerView : MonoBehaviour
 	public void Action_EverythingFly(bool flag)
 	{
 		Enum_ItemFlyType flyType = flag ? Enum_ItemFlyType.FlyOutOfView : Enum_ItemFlyType.FlyToSky;
-		List<ItemNode> list = GetItemsAhead();
-		for (int i = 0; i < list.Count; i++)
+		foreach (ItemNode item in ThingsInTheWay())
 		{
-			ItemNode item = list[i];
-			bool isEnemy = IsEnemy(item);
-			if (!isEnemy && !IsObstacle(item))
-			{
-				continue;
-			}
-			if (isEnemy && bBossFighting)
-			{
-				continue;
-			}
 			item.HideTriggers();
-			FlyAway(item, isEnemy, flyType);
+			FlyAway(item, IsEnemy(item), flyType);
 		}
 	}
 
