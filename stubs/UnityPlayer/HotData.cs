@@ -129,8 +129,11 @@ namespace UnityPlayer
 	///                            piece in road order (indices into the RoadManager's arrRoadPrefabName)
 	/// and for a Fixed stage the item groups, each followed by its items (indented):
 	///   items STRAIGHT NAME      an item group on that straight, named (its key in the game's group table)
-	///     item ID PREFAB X Y Z   an item at a place in the straight's space (the road runs along +z); it does
-	///                            not move and runs no events (a coin arc, Item_Group, is not written)
+	///     item ID PREFAB X Y Z [effect TYPE INDEX SX SY SZ]
+	///                            an item at a place in the straight's space (the road runs along +z); it does
+	///                            not move and runs no events (a coin arc, Item_Group, is not written); with
+	///                            `effect`, a Collider item's trigger effect (Enum_ItemTriggerEffectType) and its
+	///                            index, its trigger box of that size centred on the item
 	///     child GROUP X Y Z      one more of the item before it, of group GROUP
 	/// </summary>
 	public static class StageSource
@@ -221,10 +224,13 @@ namespace UnityPlayer
 			return ms.ToArray();
 		}
 
-		/// <summary>One ItemSingleNodeData record: an item that does not move, turn, show a trigger effect or
-		/// run events, or a child of the item before it.</summary>
+		/// <summary>One ItemSingleNodeData record: an item that does not move, turn or run events, with or without
+		/// a trigger effect, or a child of the item before it.</summary>
 		static void WriteItem(BinaryWriter d, string[] w, float v)
 		{
+			int e = Array.IndexOf(w, "effect");
+			string[] effect = e < 0 ? null : w.Skip(e + 1).ToArray();
+			if (e >= 0) w = w.Take(e).ToArray();
 			bool child = w[0] == "child";
 			d.Write(child);
 			if (child)
@@ -250,7 +256,15 @@ namespace UnityPlayer
 			d.Write(0f); d.Write(0f); d.Write(0f); d.Write(1f);
 			if (child) return;
 			if (v >= 1.14f) d.Write((byte)0);
-			d.Write(false);
+			d.Write(effect != null);
+			if (effect != null)
+			{
+				d.Write(short.Parse(effect[1], CultureInfo.InvariantCulture));
+				d.Write(effect[0]);
+				d.Write(0f); d.Write(0f); d.Write(0f);
+				for (int i = 2; i < 5; i++) d.Write(float.Parse(effect[i], CultureInfo.InvariantCulture));
+				if (v >= 1.13f) d.Write((byte)0);
+			}
 			d.Write(false);
 			d.Write((sbyte)0);
 		}

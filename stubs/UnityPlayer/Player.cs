@@ -200,14 +200,28 @@ namespace UnityPlayer
 			PlayerLoop.Step();
 		}
 
-		/// <summary>An active object by its path of names from a root object.</summary>
+		/// <summary>An active object by its path of names from a root object (of two objects of one name, as a pool's
+		/// clone going back and the next one coming out, the active one).</summary>
 		public static GameObject Find(string path)
 		{
-			string[] parts = path.Trim('/').Split(new[] { '/' }, 2);
+			string[] parts = path.Trim('/').Split('/');
 			foreach (GameObject root in PlayerLoop.Roots().Where(r => r.name == parts[0] && r.activeInHierarchy))
 			{
-				Transform t = parts.Length == 1 ? root.transform : root.transform.Find(parts[1]);
-				if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
+				GameObject found = FindActive(root.transform, parts, 1);
+				if (found != null) return found;
+			}
+			return null;
+		}
+
+		static GameObject FindActive(Transform t, string[] parts, int index)
+		{
+			if (index == parts.Length) return t.gameObject;
+			for (int i = 0; i < t.childCount; i++)
+			{
+				Transform child = t.GetChild(i);
+				if (child == null || child.name != parts[index] || !child.gameObject.activeSelf) continue;
+				GameObject found = FindActive(child, parts, index + 1);
+				if (found != null) return found;
 			}
 			return null;
 		}
