@@ -395,7 +395,7 @@ public class MissionData
             PlayerPrefs.SetString(saveTime, time);
             PlayerPrefs.Save();
 
-            index++;
+            index = index_mission_order[0] + 1;
             SaveMissionID_Order(index);
 
         }
