@@ -70,7 +70,9 @@ GameData = {
 	},
 	BaseData_Role_Common = { BaseSpeed = 20, BaseSpeed_Endless = 22 },
 	ItemID = { Length = 60 },
-	TeachDialog = { "向左滑动，换到左边的跑道", "向右滑动，换到右边的跑道", "向上滑动，跳过障碍", "向下滑动，滑过障碍", "吃到金币会加分" },
+	-- The texts of the run's tips, by the index TeachDialog.SetDialog reads: 1 energy eaten, 2 the input given back
+	-- at the end of the tutorial, 3 the first guard, 4 using a guard, 5 a boss.
+	TeachDialog = { "吃到能量豆可以积攒能量", "教学完成！现在可以自由地滑动操作了", "获得幸运守护，它会保护你一次", "点击使用幸运守护", "强大的敌人出现了，小心它的攻击" },
 	ViewType = { Gaming = 1, Revive = 2, GamePause = 3 },
 }
 
@@ -86,6 +88,10 @@ TextData = {
 	Info_SignedIn = "今天已经签到过了",
 	Info_ActivityOpen = "活动进行中",
 	Info_NoActivity = "暂无活动",
+	Info_ReviveNum = "复活道具：",
+	Info_NoRevive = "复活道具不足",
+	Info_Stage = "关卡 ",
+	Info_Stars = "  星星 ",
 	Info_On = "开",
 	Info_Off = "关",
 	-- By Enum_Quality: Low, Medium, High.

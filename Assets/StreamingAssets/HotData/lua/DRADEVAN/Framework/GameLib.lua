@@ -5,6 +5,7 @@ GameLib = {}
 package.path = dradevan.Tools.AppTools.DataPath .. "lua/?.lua;" .. package.path
 require("DRADEVAN/Data/GameData")
 require("DRADEVAN/Game/Gaming")
+require("DRADEVAN/Game/GamingFlow")
 require("DRADEVAN/Data/Data_Pay")
 
 -- What each view is made of; the keys are the ones Manager_View reads.
@@ -15,6 +16,10 @@ local Views = {
 	Role = { bundleName = "Role", relatedAsset = "", haveCamera = false, sortType = "HighOrder", cameraDepth = 0 },
 	SignIn = { bundleName = "SignIn", relatedAsset = "", haveCamera = false, sortType = "HighOrder", cameraDepth = 0 },
 	Shop = { bundleName = "Shop", relatedAsset = "", haveCamera = false, sortType = "HighOrder", cameraDepth = 0 },
+	GamePause = { bundleName = "GamePause", relatedAsset = "", haveCamera = false, sortType = "HighOrder", cameraDepth = 0 },
+	Revive = { bundleName = "Revive", relatedAsset = "", haveCamera = false, sortType = "HighOrder", cameraDepth = 0 },
+	GameWin = { bundleName = "GameWin", relatedAsset = "", haveCamera = false, sortType = "HighOrder", cameraDepth = 0 },
+	GameFail = { bundleName = "GameFail", relatedAsset = "", haveCamera = false, sortType = "HighOrder", cameraDepth = 0 },
 }
 
 function GameLib.GetViewData(viewName)

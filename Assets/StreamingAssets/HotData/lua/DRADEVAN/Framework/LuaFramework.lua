@@ -36,6 +36,11 @@ end
 
 -- The quit dialog the back key opens (GodBLL.Update): yes quits the game, no gives it back (GodBLL.CancelQuit_SDK).
 function LuaFramework.ShowMessageBox_QuitGame()
+	-- In a run the back key pauses it (GodBLL.Update has paused the game): the pause view instead.
+	if GameValue.iViewType == GameData.ViewType.Gaming and GameMainBLL_Evbelio.instance ~= nil then
+		GamingBLL.Click_Pause()
+		return
+	end
 	MessageBox.ShowMessageBox(MessageBox.Enum_Type.ButtonYesNo, TextData.Info_QuitGame,
 		dradevan.Tools.LuaTools.ApplicationQuit, function() GodBLL.instance:CancelQuit_SDK() end, true)
 end

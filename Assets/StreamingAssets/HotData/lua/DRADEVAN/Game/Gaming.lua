@@ -64,6 +64,7 @@ function GamingBLL.OnLoaded()
 	if GamingBLL.evbelio.attrHaveCameraPath then
 		GamingBLL.evbelio:StartCameraPath()
 	end
+	GamingBLL.OnRunStarted()
 	print("GamingBLL: the run starts")
 end
 
@@ -105,9 +106,4 @@ function GamingBLL.OnDoSmaller()
 end
 
 function GamingBLL.OnBuffStageChange_CiTie(isStart)
-end
-
--- GameMainBLL_Evbelio.PauseAndShowView: the pause view is not part of this run; the game stays paused.
-function GamingBLL.Click_Pause()
-	print("GamingBLL.Click_Pause")
 end
