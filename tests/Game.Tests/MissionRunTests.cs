@@ -77,6 +77,9 @@ namespace Game.Tests
 			Assert.Equal("1", Saved("Evbelio_StagePass", 13));
 			Assert.Equal("1", Saved("Evbelio_StageStar", 13));
 			Assert.Equal("1001|1|1*2001|0|0*3001|0|0", PlayerPrefs.GetString("KeyMissionID"));
+			// The achievements count the jumps too (saved with the missions at the end of the run).
+			Assert.StartsWith("31|", PlayerPrefs.GetString("KeyChengJiuData"));
+			Assert.Null(Player.Find(HighPath + "/GameWin/Button_Share"));
 			Assert.Equal(200, GodBLL.publicData.attrJinBi);
 			Assert.Equal(0, PlayerLoop.exceptionCount);
 		}

@@ -106,15 +106,11 @@ function GamingBLL.ReviveItemNum()
 	return LuaTools.GetItemNum(LuaTools.ConvertItemID_5ToEnumIndex(20010))
 end
 
--- The revive view's revive: the hero comes back where it fell.
+-- The revive view's revive, for a revive item: the hero comes back where it fell.
 function GamingBLL.Revive()
-	if GamingBLL.ReviveItemNum() <= 0 then
-		return false
-	end
 	LuaTools.ChangeItemNum(LuaTools.ConvertItemID_5ToEnumIndex(20010), -1)
 	GameValue.iViewType = GameData.ViewType.Gaming
 	GamingBLL.evbelio:FuHuoOk()
-	return true
 end
 
 -- The pause (GameMainBLL_Evbelio.PauseAndShowView from the run's pause button, or the back key in a run): the
