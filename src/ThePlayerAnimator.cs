@@ -65,7 +65,8 @@ public class ThePlayerAnimator : MonoBehaviour
 	void AttackEnd() { Hero().AttackEnd(); }
 	void HurtPoint() { Hero().HurtPoint(); }
 	void SheathEnd() { Hero().SheathEnd(); }
-	void JieLiEnd() { Hero().JieLiEnd(); }
+	// Both runners play the hand-over clip; the running hero's ends the hand-over, the relay runner's ends nothing.
+	void JieLiEnd() { if (Hero() == PlayerManager.ins) Hero().JieLiEnd(); }
 	void HeroShowEnd() { Hero().HeroShowEnd(); }
 	void SGShowEnd() { Hero().SGShowEnd(); }
 	void CCShowEnd() { Hero().CCShowEnd(); }

@@ -130,10 +130,11 @@ namespace UnityPlayer
 	/// and for a Fixed stage the item groups, each followed by its items (indented):
 	///   items STRAIGHT NAME      an item group on that straight, named (its key in the game's group table)
 	///     item ID PREFAB X Y Z [effect TYPE INDEX SX SY SZ]
-	///                            an item at a place in the straight's space (the road runs along +z); it does
-	///                            not move and runs no events (a coin arc, Item_Group, is not written); with
-	///                            `effect`, a Collider item's trigger effect (Enum_ItemTriggerEffectType) and its
-	///                            index, its trigger box of that size centred on the item
+	///                            an item at a place in the straight's space (the road runs along +z); it runs
+	///                            no events (a coin arc, Item_Group, is not written); with `effect`, a Collider
+	///                            item's trigger effect (Enum_ItemTriggerEffectType) and its index, its trigger
+	///                            box of that size centred on the item
+	///       [move S D T]         it moves towards the hero at speed S for distance D once the hero is T from it
 	///     child GROUP X Y Z      one more of the item before it, of group GROUP
 	/// </summary>
 	public static class StageSource
@@ -240,18 +241,19 @@ namespace UnityPlayer
 			}
 			else
 			{
+				int move = Array.IndexOf(w, "move");
 				if (v >= 1.13f) d.Write(short.Parse(w[1], CultureInfo.InvariantCulture));
 				d.Write(w[2]);
-				d.Write(false);
-				d.Write(0f);
+				d.Write(move > 0);
+				d.Write(move > 0 ? float.Parse(w[move + 1], CultureInfo.InvariantCulture) : 0f);
 				if (v >= 1.15f)
 				{
-					d.Write((byte)dradevan.Item.Enum_MoveDirection.Forward);
-					d.Write(-1f);
-					d.Write(90f);
+					d.Write((byte)(move > 0 ? dradevan.Item.Enum_MoveDirection.面向角色 : dradevan.Item.Enum_MoveDirection.Forward));
+					d.Write(move > 0 ? float.Parse(w[move + 2], CultureInfo.InvariantCulture) : -1f);
+					d.Write(move > 0 ? float.Parse(w[move + 3], CultureInfo.InvariantCulture) : 90f);
 				}
 			}
-			int p = w.Length - 3;
+			int p = child ? 2 : 3;
 			for (int i = 0; i < 3; i++) d.Write(float.Parse(w[p + i], CultureInfo.InvariantCulture));
 			d.Write(0f); d.Write(0f); d.Write(0f); d.Write(1f);
 			if (child) return;

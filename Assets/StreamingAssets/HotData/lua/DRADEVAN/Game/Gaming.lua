@@ -12,6 +12,7 @@ local LoadSteps = { 20, 30, 34, 36, 38, 40, 42, 44, 46, 50, 56, 60, 66, 70, 90, 
 -- mode (Enum_StageMode: 0 普通关卡, …) and the stage index. The main menu's Start button plays Stage2.
 GamingBLL.Stages = {
 	Stage2 = { mode = 0, index = 2 },
+	Stage11 = { mode = 0, index = 11 },
 }
 
 function MainMenu.OnStart()
@@ -73,8 +74,11 @@ function GamingBLL.OnShowStageTarget()
 	GamingBLL.evbelio:StartRun()
 end
 
--- Coins collected count in the run's money.
+-- Coins collected count in the run's money (twice while the double-coin buff lasts).
 function GamingBLL.OnAddMoney(num, shake)
+	if GamingBLL.evbelio:GetPlayerBuff().bDoubleCoin then
+		num = num * 2
+	end
 	local money = GamingBLL.evbelio.gameMainBLL.iStageMoney
 	money.attrValue = money.attrValue + num
 	print("GamingBLL: money " .. money.attrValue)
@@ -106,4 +110,5 @@ function GamingBLL.OnDoSmaller()
 end
 
 function GamingBLL.OnBuffStageChange_CiTie(isStart)
+	print("GamingBLL: magnet " .. (isStart and "on" or "off"))
 end
