@@ -129,8 +129,12 @@ namespace UnityPlayer
 	///                            piece in road order (indices into the RoadManager's arrRoadPrefabName)
 	/// and for a Fixed stage the item groups, each followed by its items (indented):
 	///   items STRAIGHT NAME      an item group on that straight, named (its key in the game's group table)
-	///     item ID PREFAB X Y Z   an item at a place in the straight's space (the road runs along +z); it does
-	///                            not move and runs no events (a coin arc, Item_Group, is not written)
+	///     item ID PREFAB X Y Z [effect TYPE INDEX SX SY SZ] [gesture RANK:TYPE:COLOUR …]
+	///                            an item at a place in the straight's space (the road runs along +z); it does
+	///                            not move and runs no events (a coin arc, Item_Group, is not written). With
+	///                            effect, a Collider item's trigger effect (Enum_ItemTriggerEffectType) and its
+	///                            index, its trigger box of that size standing on the item's place; with
+	///                            gesture, a gesture obstacle's panels (ItemGestureManager's data, 1.14 on)
 	///     child GROUP X Y Z      one more of the item before it, of group GROUP
 	/// </summary>
 	public static class StageSource
@@ -245,14 +249,40 @@ namespace UnityPlayer
 					d.Write(90f);
 				}
 			}
-			int p = w.Length - 3;
-			for (int i = 0; i < 3; i++) d.Write(float.Parse(w[p + i], CultureInfo.InvariantCulture));
+			int p = child ? 2 : 3;
+			for (int i = 0; i < 3; i++) d.Write(Num(w[p + i]));
 			d.Write(0f); d.Write(0f); d.Write(0f); d.Write(1f);
 			if (child) return;
-			if (v >= 1.14f) d.Write((byte)0);
-			d.Write(false);
+			int effect = Array.IndexOf(w, "effect"), gesture = Array.IndexOf(w, "gesture");
+			if (v >= 1.14f)
+			{
+				var panels = new List<byte>();
+				for (int i = gesture + 1; gesture > 0 && i < w.Length && w[i].Contains(':'); i++)
+				{
+					panels.AddRange(w[i].Split(':').Select(b => byte.Parse(b, CultureInfo.InvariantCulture)));
+				}
+				d.Write((byte)(panels.Count == 0 ? 0 : panels.Count + 1));
+				if (panels.Count > 0) d.Write((byte)(panels.Count / 3));
+				d.Write(panels.ToArray());
+			}
+			d.Write(effect > 0);
+			if (effect > 0)
+			{
+				d.Write(short.Parse(w[effect + 2], CultureInfo.InvariantCulture));
+				d.Write(w[effect + 1]);
+				float sy = Num(w[effect + 4]);
+				d.Write(0f); d.Write(sy / 2f); d.Write(0f);
+				d.Write(Num(w[effect + 3])); d.Write(sy); d.Write(Num(w[effect + 5]));
+				if (v >= 1.13f)
+				{
+					d.Write((byte)0);
+					if (w[effect + 1] == "ShowAfterQteWin") d.Write((short)0);
+				}
+			}
 			d.Write(false);
 			d.Write((sbyte)0);
 		}
+
+		static float Num(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 	}
 }

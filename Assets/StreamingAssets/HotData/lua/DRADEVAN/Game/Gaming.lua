@@ -12,6 +12,7 @@ local LoadSteps = { 20, 30, 34, 36, 38, 40, 42, 44, 46, 50, 56, 60, 66, 70, 90, 
 -- mode (Enum_StageMode: 0 普通关卡, …) and the stage index. The main menu's Start button plays Stage2.
 GamingBLL.Stages = {
 	Stage2 = { mode = 0, index = 2 },
+	Stage12 = { mode = 0, index = 12 },
 }
 
 function MainMenu.OnStart()
@@ -69,6 +70,7 @@ end
 
 -- The intro path is over: the run starts.
 function GamingBLL.OnShowStageTarget()
+	print("GamingBLL: the intro path is over")
 	GamingBLL.evbelio:StartRun()
 end
 
@@ -96,6 +98,7 @@ function GamingBLL.OnEarnLiBao()
 end
 
 function GamingBLL.OnTriggerShowWin()
+	print("GamingBLL: the win is shown")
 end
 
 function GamingBLL.OnStartRun()

@@ -1,0 +1,56 @@
+using UnityEngine;
+using UnityPlayer;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>
+	/// Runs started from the stage view on the stages of bosses, gesture mode, QTE and camera paths.
+	/// </summary>
+	public class BossRunTests : PlayerTest
+	{
+		const string StagesPath = FirstScene.UIRootName + "/Camera/Layer_High/SelectStage/";
+		const string GameMainPath = FirstScene.UIRootName + "/Pool_God/GameMainRoot_Evbelio/GameMain";
+
+		/// <summary>Opens the stage view from the main menu and clicks the stage's button; the loading runs.</summary>
+		void StartStage(string button)
+		{
+			BootToMenu();
+			Player.Click(MenuPath + "/Button_Stages");
+			Player.Click(StagesPath + button);
+			PlayerLoop.Run(20);
+			Assert.NotNull(PlayerManager.ins);
+		}
+
+		[Fact]
+		public void TheIntroPathIsSkippedAndTheEndPathShowsTheWin()
+		{
+			StartStage("Stage12");
+			Camera camera = GameMainBLL.instance.mainCamera;
+
+			// The intro path plays: the camera flies, the hero waits, the skip button shows.
+			Vector3 from = camera.transform.position;
+			PlayerLoop.Run(30);
+			Assert.Equal(Enum_GameState.Game_UI_Pause, GodBLL.gameState);
+			Assert.NotEqual(from, camera.transform.position);
+			Assert.True(PlayerManager.ins.transform.position.z < -80f);
+
+			// Skipped: the run starts.
+			Player.Click(GameMainPath + "/Button_Skip");
+			Assert.Equal(Enum_GameState.Game_Running, GodBLL.gameState);
+			Assert.Null(Player.Find(GameMainPath + "/Button_Skip"));
+			float z = PlayerManager.ins.transform.position.z;
+			PlayerLoop.Run(60);
+			Assert.Equal(20f, PlayerManager.ins.transform.position.z - z, 1);
+
+			// The win trigger at 80 loads the end path; at its end the hero shows its win.
+			PlayerLoop.RunSeconds(8f);
+			Assert.NotNull(Player.Find(GameMainPath + "/CameraPathEnd(Clone)"));
+			Assert.False(PlayerManager.ins.attrPlayerCamera.enabled);
+			PlayerLoop.RunSeconds(3f);
+			Animator model = PlayerManager.ins.GetComponentInChildren<ThePlayerAnimator>().playerAnimator;
+			Assert.Equal((int)Enum_PlayerAnimatorState.Idle2Win, model.GetInteger("iAnimatorState"));
+			Assert.Equal(0, PlayerLoop.exceptionCount);
+		}
+	}
+}
