@@ -52,5 +52,35 @@ namespace Game.Tests
 			Assert.Equal((int)Enum_PlayerAnimatorState.Idle2Win, model.GetInteger("iAnimatorState"));
 			Assert.Equal(0, PlayerLoop.exceptionCount);
 		}
+	
+
+		[Fact]
+		public void AQTEIsWonByTheRightArrowAndLostByTheWrongOne()
+		{
+			StartStage("Stage13");
+			GameUIRootBLL ui = GameMainBLL.instance.uiRootBLL;
+			QTEViewBLL view = ui.GetComponentInChildren<QTEViewBLL>();
+			UISprite arrow = view.objRoot.transform.Find("Arrow0").GetComponent<UISprite>();
+
+			// The QTE at 40 shows its arrow, Up; the hero answers by going to the left lane, where Up stands.
+			PlayerLoop.RunSeconds(2.5f);
+			Assert.True(view.objRoot.activeSelf);
+			Assert.True(PlayerManager.ins.bQTE_Process);
+			Assert.Equal("QTE_Arrow_Up", arrow.spriteName);
+			Player.Swipe(new Vector2(360, 640), new Vector2(60, 640), 6);
+			PlayerLoop.RunSeconds(4f);
+			Assert.True(ui.QTE_GetPrevResult());
+			Assert.Equal(Color.green, arrow.color);
+
+			// The second QTE has Up on the right: the hero, still on the left, eats Down and loses it.
+			PlayerLoop.RunSeconds(9f);
+			Assert.False(ui.QTE_GetPrevResult());
+			Assert.Equal("QTE_Arrow_Down", arrow.spriteName);
+			Assert.Equal(Color.red, arrow.color);
+			PlayerLoop.RunSeconds(1.5f);
+			Assert.False(view.objRoot.activeSelf);
+			Assert.False(PlayerManager.ins.bQTE_Process);
+			Assert.Equal(0, PlayerLoop.exceptionCount);
+		}
 	}
 }

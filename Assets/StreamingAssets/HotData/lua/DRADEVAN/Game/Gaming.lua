@@ -13,6 +13,7 @@ local LoadSteps = { 20, 30, 34, 36, 38, 40, 42, 44, 46, 50, 56, 60, 66, 70, 90, 
 GamingBLL.Stages = {
 	Stage2 = { mode = 0, index = 2 },
 	Stage12 = { mode = 0, index = 12 },
+	Stage13 = { mode = 2, index = 13 },
 }
 
 function MainMenu.OnStart()
