@@ -149,6 +149,11 @@ namespace UnityPlayer
 							w.Length > 5 ? int.Parse(w[5], CultureInfo.InvariantCulture) : 6);
 					}
 					break;
+				case "stroke":
+					var points = new Vector2[(w.Length - 1) / 2];
+					for (int i = 0; i < points.Length; i++) points[i] = new Vector2(Num(w[1 + 2 * i]), Num(w[2 + 2 * i]));
+					Stroke(points);
+					break;
 				case "click":
 					Click(line.Substring(line.IndexOf(' ') + 1).Trim());
 					break;
@@ -188,6 +193,23 @@ namespace UnityPlayer
 				PlayerLoop.Step();
 			}
 			UnityEngine.Input.FeedTouch(to, TouchPhase.Ended);
+			PlayerLoop.Step();
+		}
+
+		/// <summary>A finger put down at the first point, moved through the others (each stretch over 4 frames), and lifted.</summary>
+		public static void Stroke(params Vector2[] points)
+		{
+			UnityEngine.Input.FeedTouch(points[0], TouchPhase.Began);
+			PlayerLoop.Step();
+			for (int i = 1; i < points.Length; i++)
+			{
+				for (int f = 1; f <= 4; f++)
+				{
+					UnityEngine.Input.FeedTouch(Vector2.Lerp(points[i - 1], points[i], f / 4f), TouchPhase.Moved);
+					PlayerLoop.Step();
+				}
+			}
+			UnityEngine.Input.FeedTouch(points[points.Length - 1], TouchPhase.Ended);
 			PlayerLoop.Step();
 		}
 

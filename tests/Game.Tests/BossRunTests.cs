@@ -82,5 +82,45 @@ namespace Game.Tests
 			Assert.False(PlayerManager.ins.bQTE_Process);
 			Assert.Equal(0, PlayerLoop.exceptionCount);
 		}
+	
+
+		[Fact]
+		public void InGestureModeAStrokeOfTheShownGestureClearsTheObstacleAndTheVoidBossWaitsForIt()
+		{
+			StartStage("StageGesture");
+			GameMainBLL game = GameMainBLL.instance;
+			// The hero cannot be steered; the recognizer follows the strokes.
+			Assert.True(game.theRecognizer.gameObject.activeSelf);
+
+			// At 30 the obstacle shows its gesture and the void boss shows itself; half a second on the game stops
+			// and the tutorial hand draws the gesture.
+			PlayerLoop.RunSeconds(3.5f);
+			dradevan.Item.ItemNode obstacle = game.itemManager.transform.Find("Stage_Gesture_Items/001").GetComponent<dradevan.Item.ItemNode>();
+			Assert.NotNull(obstacle.transform.Find("Panel/Gesture_V_Big(Clone)"));
+			Assert.IsType<VoidBoss>(BasicBoss.ins);
+			Assert.Equal(0f, Time.timeScale);
+			Assert.True(game.uiRootBLL.theHandDraw.gameObject.activeSelf);
+
+			// A straight stroke is no V: refused, the game still waits.
+			Player.Stroke(new Vector2(200, 800), new Vector2(520, 800));
+			Assert.Equal(0f, Time.timeScale);
+			Assert.False(obstacle.isLockHurt);
+
+			// A V is recognised: the obstacle flies off the road, the game goes on, the hand goes.
+			Player.Stroke(new Vector2(200, 900), new Vector2(360, 500), new Vector2(520, 900));
+			Assert.True(obstacle.isLockHurt);
+			Assert.Equal(0, game.mLine.positions.Length);
+			Assert.Equal(1f, Time.timeScale);
+			Assert.False(game.uiRootBLL.theHandDraw.gameObject.activeSelf);
+
+			// The boss's show ends: it is gone and the hero runs on past the obstacle.
+			PlayerLoop.RunSeconds(3f);
+			Assert.Null(BasicBoss.ins);
+			Assert.False(game.itemManager.transform.Find("Stage_Gesture_Items/002").gameObject.activeSelf);
+			PlayerLoop.RunSeconds(5f);
+			Assert.True(PlayerManager.ins.transform.position.z > 75f);
+			Assert.False(PlayerManager.ins.dead);
+			Assert.Equal(0, PlayerLoop.exceptionCount);
+		}
 	}
 }

@@ -94,6 +94,7 @@ namespace PointCloudGestureRecognizer
 			PointCloudGesture gesture = current;
 			current = null;
 			gesture.eGestureType2015 = touch.phase == TouchPhase.Ended ? Recognize(gesture.RawPoints) : null;
+			Debug.Log("PointCloudRegognizer: a stroke of " + gesture.RawPoints.Count + " points, " + (gesture.eGestureType2015 != null ? "matched gesture " + (int)gesture.eGestureType2015.eMyType : "no match"));
 			Raise(gesture, gesture.eGestureType2015 != null ? GestureRecognitionState.Complete : GestureRecognitionState.Failed);
 		}
 

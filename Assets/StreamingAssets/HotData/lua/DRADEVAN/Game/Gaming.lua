@@ -14,6 +14,7 @@ GamingBLL.Stages = {
 	Stage2 = { mode = 0, index = 2 },
 	Stage12 = { mode = 0, index = 12 },
 	Stage13 = { mode = 2, index = 13 },
+	StageGesture = { mode = 6, index = 0 },
 }
 
 function MainMenu.OnStart()
@@ -53,6 +54,8 @@ function GamingBLL.SetDelegates()
 	evbelio:SetGameDelegate(GamingBLL.OnAddMoney, GamingBLL.OnAddScore, GamingBLL.OnTimeChange, GamingBLL.OnEarnLiBao,
 		GamingBLL.OnShowStageTarget, GamingBLL.OnTriggerShowWin, GamingBLL.OnStartRun, GamingBLL.OnDoSmaller,
 		GamingBLL.OnBuffStageChange_CiTie, GamingBLL.OnAddScoreByDistance)
+	-- The UI camera: the gesture trail is drawn in its space.
+	evbelio.gameMainBLL.cameraUI = Manager_BLL.instance.cameraUI
 end
 
 -- The last step has run (GameMainBLL.GameStart): the menus go; a stage with an intro path plays it first.
