@@ -15,6 +15,9 @@ namespace Game.Tests
 		/// <summary>Opens the stage view from the main menu and clicks the stage's button; the loading runs.</summary>
 		void StartStage(string button)
 		{
+			// A fresh device's process: a quit dialog an earlier test left open in this process leaves the game's
+			// static pause flag set (GodBLL.isForcePause), which a new run would start with.
+			GodBLL.isForcePause = false;
 			BootToMenu();
 			Player.Click(MenuPath + "/Button_Stages");
 			Player.Click(StagesPath + button);
