@@ -110,6 +110,7 @@ public class BossSkill : MonoBehaviour
 	/// </summary>
 	public virtual void CastSkill()
 	{
+		dradevan.Tools.Print.coutForce("BossSkill: " + boss.name + " casts " + GetType().Name, dradevan.Tools.Enum_Cout_Type.Info, dradevan.Tools.Enum_Author.BJ);
 		fCoolDownLeft = fCoolDown;
 		BeginCast();
 	}

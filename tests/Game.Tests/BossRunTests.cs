@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 using UnityPlayer;
 using Xunit;
@@ -122,6 +123,60 @@ namespace Game.Tests
 			Assert.False(game.itemManager.transform.Find("Stage_Gesture_Items/002").gameObject.activeSelf);
 			PlayerLoop.RunSeconds(5f);
 			Assert.True(PlayerManager.ins.transform.position.z > 75f);
+			Assert.False(PlayerManager.ins.dead);
+			Assert.Equal(0, PlayerLoop.exceptionCount);
+		}
+	
+
+		[Fact]
+		public void AnEndlessBossShowsFightsTakesTheSkillHitsAndDies()
+		{
+			// A device whose player uses the role Dama (its skill Skill_X) and whose standard role is at level 3
+			// (a skill hurts 5).
+			Directory.CreateDirectory(Path.Combine(dir, "persistent"));
+			File.WriteAllText(Path.Combine(dir, "persistent", "PlayerPrefs.txt"), "KeyUseForm\tint\t1\nKeyLevel_HuoYanShen\tint\t3\n");
+			StartStage("StageEndless");
+			GameMainBLL game = GameMainBLL.instance;
+			GameUIRootBLL ui = game.uiRootBLL;
+
+			// The hero meets the boss's BossActive: the boss camera shows the boss, the hero waits.
+			PlayerLoop.RunSeconds(4f);
+			ZhutianTongzi boss = Assert.IsType<ZhutianTongzi>(BasicBoss.ins);
+			Assert.True(game.bossCamera.activeSelf);
+			Assert.Equal(0f, PlayerManager.ins.fRunSpeed_Cur);
+
+			// The show is over: the boss fights ahead of the hero, which runs at the boss's speed; its brain wakes
+			// with the health bar and the boss's time.
+			PlayerLoop.RunSeconds(3.5f);
+			Assert.False(game.bossCamera.activeSelf);
+			Assert.True(boss.IsActive());
+			Assert.Equal(15f, PlayerManager.ins.fRunSpeed_Cur);
+			PlayerLoop.RunSeconds(3.2f);
+			Assert.True(boss.myAI.IsActive());
+			Assert.True(ui.objBossBlood.activeSelf);
+			Assert.Equal(1f, ui.spriteBossBlood.fillAmount);
+			Assert.Equal("[11631b]00:19[-]", ui.label_DaoJiShi.text);
+
+			// The hero eats the skill items, each skill shot takes 5 of its 15; meanwhile its brain casts its
+			// strike (the boss comes at the hero), which the next hit stops.
+			PlayerLoop.RunSeconds(2.9f);
+			Assert.Equal(10f / 15f, ui.spriteBossBlood.fillAmount, 3);
+			Assert.False(boss.myAI.bIdle);
+			PlayerLoop.RunSeconds(0.75f);
+			Assert.Equal(5f / 15f, ui.spriteBossBlood.fillAmount, 3);
+			Assert.True(boss.myAI.bIdle);
+			PlayerLoop.RunSeconds(1f);
+
+			// The third kills it: the bar and the time go, its death shows, then it goes back to the pool and the
+			// hero runs on.
+			Assert.False(BasicBoss.AliveAndActive());
+			Assert.False(ui.objBossBlood.activeSelf);
+			Assert.Single(GodBLL.curEndlessData.lstSectionKillBoss);
+			Assert.True(game.bossCamera.activeSelf);
+			PlayerLoop.RunSeconds(3.2f);
+			Assert.Null(BasicBoss.ins);
+			Assert.False(boss.gameObject.activeSelf);
+			Assert.Equal(15f, PlayerManager.ins.fRunSpeed_Cur);
 			Assert.False(PlayerManager.ins.dead);
 			Assert.Equal(0, PlayerLoop.exceptionCount);
 		}

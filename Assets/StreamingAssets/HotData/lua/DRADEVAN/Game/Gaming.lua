@@ -15,6 +15,9 @@ GamingBLL.Stages = {
 	Stage12 = { mode = 0, index = 12 },
 	Stage13 = { mode = 2, index = 13 },
 	StageGesture = { mode = 6, index = 0 },
+	StageEndless = { mode = 3, index = 0 },
+	Stage14 = { mode = 0, index = 14 },
+	Stage15 = { mode = 0, index = 15 },
 }
 
 function MainMenu.OnStart()
