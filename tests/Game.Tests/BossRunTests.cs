@@ -61,7 +61,7 @@ namespace Game.Tests
 		[Fact]
 		public void AQTEIsWonByTheRightArrowAndLostByTheWrongOne()
 		{
-			StartStage("Stage13");
+			StartStage("Stage16");
 			GameUIRootBLL ui = GameMainBLL.instance.uiRootBLL;
 			QTEViewBLL view = ui.GetComponentInChildren<QTEViewBLL>();
 			UISprite arrow = view.objRoot.transform.Find("Arrow0").GetComponent<UISprite>();

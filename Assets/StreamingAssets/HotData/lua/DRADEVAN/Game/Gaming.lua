@@ -13,11 +13,11 @@ local LoadSteps = { 20, 30, 34, 36, 38, 40, 42, 44, 46, 50, 56, 60, 66, 70, 90, 
 GamingBLL.Stages = {
 	Stage2 = { mode = 0, index = 2 },
 	Stage12 = { mode = 0, index = 12 },
-	Stage13 = { mode = 2, index = 13 },
+	Stage16 = { mode = 2, index = 16 },
 	StageGesture = { mode = 6, index = 0 },
 	StageEndless = { mode = 3, index = 0 },
-	Stage14 = { mode = 0, index = 14 },
-	Stage15 = { mode = 0, index = 15 },
+	Stage17 = { mode = 0, index = 17 },
+	Stage18 = { mode = 0, index = 18 },
 }
 
 function MainMenu.OnStart()
