@@ -129,11 +129,12 @@ namespace UnityPlayer
 	///                            piece in road order (indices into the RoadManager's arrRoadPrefabName)
 	/// and for a Fixed stage the item groups, each followed by its items (indented):
 	///   items STRAIGHT NAME      an item group on that straight, named (its key in the game's group table)
-	///     item ID PREFAB X Y Z [effect TYPE INDEX SX SY SZ]
+	///     item ID PREFAB X Y Z [effect TYPE INDEX SX SY SZ] [gesture RANK:TYPE:COLOUR …]
 	///                            an item at a place in the straight's space (the road runs along +z); it runs
-	///                            no events (a coin arc, Item_Group, is not written); with `effect`, a Collider
+	///                            no events (a coin arc, Item_Group, is not written). With effect, a Collider
 	///                            item's trigger effect (Enum_ItemTriggerEffectType) and its index, its trigger
-	///                            box of that size centred on the item
+	///                            box of that size standing on the item's place; with gesture, a gesture
+	///                            obstacle's panels (ItemGestureManager's data, 1.14 on)
 	///       [move S D T]         it moves towards the hero at speed S for distance D once the hero is T from it
 	///     child GROUP X Y Z      one more of the item before it, of group GROUP
 	/// </summary>
@@ -225,13 +226,10 @@ namespace UnityPlayer
 			return ms.ToArray();
 		}
 
-		/// <summary>One ItemSingleNodeData record: an item that does not move, turn or run events, with or without
-		/// a trigger effect, or a child of the item before it.</summary>
+		/// <summary>One ItemSingleNodeData record: an item that runs no events, with or without a move, a trigger
+		/// effect or gesture panels, or a child of the item before it.</summary>
 		static void WriteItem(BinaryWriter d, string[] w, float v)
 		{
-			int e = Array.IndexOf(w, "effect");
-			string[] effect = e < 0 ? null : w.Skip(e + 1).ToArray();
-			if (e >= 0) w = w.Take(e).ToArray();
 			bool child = w[0] == "child";
 			d.Write(child);
 			if (child)
@@ -254,21 +252,39 @@ namespace UnityPlayer
 				}
 			}
 			int p = child ? 2 : 3;
-			for (int i = 0; i < 3; i++) d.Write(float.Parse(w[p + i], CultureInfo.InvariantCulture));
+			for (int i = 0; i < 3; i++) d.Write(Num(w[p + i]));
 			d.Write(0f); d.Write(0f); d.Write(0f); d.Write(1f);
 			if (child) return;
-			if (v >= 1.14f) d.Write((byte)0);
-			d.Write(effect != null);
-			if (effect != null)
+			int effect = Array.IndexOf(w, "effect"), gesture = Array.IndexOf(w, "gesture");
+			if (v >= 1.14f)
 			{
-				d.Write(short.Parse(effect[1], CultureInfo.InvariantCulture));
-				d.Write(effect[0]);
-				d.Write(0f); d.Write(0f); d.Write(0f);
-				for (int i = 2; i < 5; i++) d.Write(float.Parse(effect[i], CultureInfo.InvariantCulture));
-				if (v >= 1.13f) d.Write((byte)0);
+				var panels = new List<byte>();
+				for (int i = gesture + 1; gesture > 0 && i < w.Length && w[i].Contains(':'); i++)
+				{
+					panels.AddRange(w[i].Split(':').Select(b => byte.Parse(b, CultureInfo.InvariantCulture)));
+				}
+				d.Write((byte)(panels.Count == 0 ? 0 : panels.Count + 1));
+				if (panels.Count > 0) d.Write((byte)(panels.Count / 3));
+				d.Write(panels.ToArray());
+			}
+			d.Write(effect > 0);
+			if (effect > 0)
+			{
+				d.Write(short.Parse(w[effect + 2], CultureInfo.InvariantCulture));
+				d.Write(w[effect + 1]);
+				float sy = Num(w[effect + 4]);
+				d.Write(0f); d.Write(sy / 2f); d.Write(0f);
+				d.Write(Num(w[effect + 3])); d.Write(sy); d.Write(Num(w[effect + 5]));
+				if (v >= 1.13f)
+				{
+					d.Write((byte)0);
+					if (w[effect + 1] == "ShowAfterQteWin") d.Write((short)0);
+				}
 			}
 			d.Write(false);
 			d.Write((sbyte)0);
 		}
+
+		static float Num(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 	}
 }

@@ -13,6 +13,12 @@ local LoadSteps = { 20, 30, 34, 36, 38, 40, 42, 44, 46, 50, 56, 60, 66, 70, 90, 
 GamingBLL.Stages = {
 	Stage2 = { mode = 0, index = 2 },
 	Stage11 = { mode = 0, index = 11 },
+	Stage12 = { mode = 0, index = 12 },
+	Stage16 = { mode = 2, index = 16 },
+	StageGesture = { mode = 6, index = 0 },
+	StageEndless = { mode = 3, index = 0 },
+	Stage17 = { mode = 0, index = 17 },
+	Stage18 = { mode = 0, index = 18 },
 }
 
 function MainMenu.OnStart()
@@ -52,6 +58,8 @@ function GamingBLL.SetDelegates()
 	evbelio:SetGameDelegate(GamingBLL.OnAddMoney, GamingBLL.OnAddScore, GamingBLL.OnTimeChange, GamingBLL.OnEarnLiBao,
 		GamingBLL.OnShowStageTarget, GamingBLL.OnTriggerShowWin, GamingBLL.OnStartRun, GamingBLL.OnDoSmaller,
 		GamingBLL.OnBuffStageChange_CiTie, GamingBLL.OnAddScoreByDistance)
+	-- The UI camera: the gesture trail is drawn in its space.
+	evbelio.gameMainBLL.cameraUI = Manager_BLL.instance.cameraUI
 end
 
 -- The last step has run (GameMainBLL.GameStart): the menus go; a stage with an intro path plays it first.
@@ -71,6 +79,7 @@ end
 
 -- The intro path is over: the run starts.
 function GamingBLL.OnShowStageTarget()
+	print("GamingBLL: the intro path is over")
 	GamingBLL.evbelio:StartRun()
 end
 
@@ -101,6 +110,7 @@ function GamingBLL.OnEarnLiBao()
 end
 
 function GamingBLL.OnTriggerShowWin()
+	print("GamingBLL: the win is shown")
 end
 
 function GamingBLL.OnStartRun()
