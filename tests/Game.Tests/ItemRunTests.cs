@@ -19,6 +19,7 @@ namespace Game.Tests
 		const string HudPath = RunPath + "/GameUIRoot";
 		const string RolePath = FirstScene.UIRootName + "/Camera/Layer_High/Role";
 		const string BonusPath = FirstScene.UIRootName + "/Pool_God/GameMainRoot_Evbelio/HuanJingRoot(Clone)";
+		const string TeachDialogPath = RunPath + "/Pool_Teach/Teach_Dialog(Clone)";
 		static readonly Vector2 Centre = new Vector2(360, 640);
 
 		static PlayerManager Hero { get { return PlayerManager.ins; } }
@@ -72,6 +73,8 @@ namespace Game.Tests
 		public void BuffItemsLastTheirTime()
 		{
 			StartItemsStage();
+			// The relay's tip, which stops the run until it is tapped, was seen in an earlier run.
+			PlayerPrefs.SetInt(Enum_PlayerPrefsKey.KeyTeachAfterJieli.ToString(), 1);
 
 			// The magnet: its icon, and the coins of the side lanes fly to the hero; off after its 8 seconds.
 			RunUntil(() => Buffs.bCiTie);
@@ -254,7 +257,12 @@ namespace Game.Tests
 			Assert.InRange(runner.transform.position.z - Hero.transform.position.z, 14f, 16.1f);
 
 			// The hand-over: the hero takes the runner's place, armoured again, and the runner goes.
+			// The first relay's tip stops the run until it is tapped.
 			float runnerZ = runner.transform.position.z;
+			RunUntil(() => Player.Find(TeachDialogPath) != null);
+			Assert.Equal(0f, Time.timeScale);
+			Assert.Contains("魅力指数", Player.Find(TeachDialogPath + "/Other/UserInput/Text").GetComponent<UILabel>().text);
+			Player.Click(TeachDialogPath + "/Other/UserInput/Button_Continue");
 			RunUntil(() => Player.Find(RunPath + "/接力者") == null);
 			Assert.True(Hero.armor);
 			Assert.Equal(1f, Time.timeScale);
