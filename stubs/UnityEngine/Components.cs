@@ -372,7 +372,7 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>Keeps its play state; no particles are drawn.</summary>
+	/// <summary>Keeps its play state and the time it was simulated to; no particles are drawn.</summary>
 	public class ParticleSystem : Component
 	{
 		public Color startColor = Color.white;
@@ -381,6 +381,8 @@ namespace UnityEngine
 		public float duration = 1f;
 		public bool loop = true;
 		public bool playOnAwake = true;
+		/// <summary>The playback position (seconds) Simulate has brought the system to.</summary>
+		public float time;
 		internal bool playing;
 
 		public bool isPlaying { get { return playing; } }
@@ -389,7 +391,13 @@ namespace UnityEngine
 		public void Stop() { playing = false; }
 		public void Pause() { playing = false; }
 		public void Clear() { }
-		public void Simulate(float t, bool withChildren, bool restart) { }
+
+		/// <summary>Fast-forwards the system by t seconds (from its start with restart), then pauses it.</summary>
+		public void Simulate(float t, bool withChildren, bool restart)
+		{
+			time = (restart ? 0f : time) + t;
+			playing = false;
+		}
 	}
 
 	public static class RenderSettings

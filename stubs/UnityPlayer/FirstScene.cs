@@ -43,6 +43,9 @@ namespace UnityPlayer
 			godBLL.isNSNS = true;
 			god.AddComponent<TimeCounter>();
 			god.AddComponent<SoundManager>();
+			// The shaders the game's materials are given again by name (AppTools.ResetMaterialShader's Shader.Find),
+			// kept referenced by the scene so that the build holds them.
+			god.AddComponent<ShaderList>().arrShader = new[] { Shader.Find("Mobile/Diffuse"), Shader.Find("Mobile/Particles/Additive"), Shader.Find("Unlit/Transparent Colored") };
 
 			// The SDK calls back by this object's name.
 			GameObject android = Make("AndroidObject");

@@ -131,10 +131,15 @@ namespace UnityPlayer
 	///   items STRAIGHT NAME      an item group on that straight, named (its key in the game's group table)
 	///     item ID PREFAB X Y Z [effect TYPE INDEX SX SY SZ] [gesture RANK:TYPE:COLOUR …]
 	///                            an item at a place in the straight's space (the road runs along +z); it runs
-	///                            no events (a coin arc, Item_Group, is not written). With effect, a Collider
-	///                            item's trigger effect (Enum_ItemTriggerEffectType) and its index, its trigger
-	///                            box of that size standing on the item's place; with gesture, a gesture
-	///                            obstacle's panels (ItemGestureManager's data, 1.14 on)
+	///                            no events. With effect, a Collider item's trigger effect
+	///                            (Enum_ItemTriggerEffectType) and its index, its trigger box of that size
+	///                            standing on the item's place; with gesture, a gesture obstacle's panels
+	///                            (ItemGestureManager's data, 1.14 on)
+	///     item ID Item_Group X Y Z arc TYPE NUM LENGTH HEIGHT SHAPE C2 C3 HMOVE
+	///                            a coin arc (1.12 on): its row as the editor's ME_MoneyList writes it
+	///                            (SerializeStream): ME_MoneyList.Type, the count, the length along the road and
+	///                            the height, ME_MoneyList.Enum_ListType, the Bezier control points, the shift
+	///                            to the right over its length
 	///       [move S D T]         it moves towards the hero at speed S for distance D once the hero is T from it
 	///     child GROUP X Y Z      one more of the item before it, of group GROUP
 	/// </summary>
@@ -227,7 +232,7 @@ namespace UnityPlayer
 		}
 
 		/// <summary>One ItemSingleNodeData record: an item that runs no events, with or without a move, a trigger
-		/// effect or gesture panels, or a child of the item before it.</summary>
+		/// effect, gesture panels or a coin arc's row, or a child of the item before it.</summary>
 		static void WriteItem(BinaryWriter d, string[] w, float v)
 		{
 			bool child = w[0] == "child";
@@ -283,6 +288,27 @@ namespace UnityPlayer
 			}
 			d.Write(false);
 			d.Write((sbyte)0);
+			int arc = Array.IndexOf(w, "arc");
+			if (arc > 0) WriteArc(d, w, arc);
+		}
+
+		/// <summary>A coin arc's row, written as the editor writes it: by the game's own ME_MoneyList, set up
+		/// on an object of its own that is thrown away after.</summary>
+		static void WriteArc(BinaryWriter d, string[] w, int arc)
+		{
+			var go = new UnityEngine.GameObject("ME_MoneyList");
+			go.SetActive(false);
+			ME_MoneyList list = go.AddComponent<ME_MoneyList>();
+			list.type = (ME_MoneyList.Type)Enum.Parse(typeof(ME_MoneyList.Type), w[arc + 1]);
+			list.iNum = int.Parse(w[arc + 2], CultureInfo.InvariantCulture);
+			list.fBaseLength = Num(w[arc + 3]);
+			list.fHeight = Num(w[arc + 4]);
+			list.eListType = (ME_MoneyList.Enum_ListType)Enum.Parse(typeof(ME_MoneyList.Enum_ListType), w[arc + 5]);
+			list.fPtControl2 = Num(w[arc + 6]);
+			list.fPtControl3 = Num(w[arc + 7]);
+			list.fHorizonMove = Num(w[arc + 8]);
+			list.SerializeStream(d);
+			UnityEngine.Object.DestroyImmediate(go);
 		}
 
 		static float Num(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }

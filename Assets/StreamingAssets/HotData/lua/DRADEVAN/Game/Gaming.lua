@@ -19,6 +19,7 @@ GamingBLL.Stages = {
 	StageEndless = { mode = 3, index = 0 },
 	Stage17 = { mode = 0, index = 17 },
 	Stage18 = { mode = 0, index = 18 },
+	Stage19 = { mode = 0, index = 19 },
 }
 
 function MainMenu.OnStart()

@@ -1,5 +1,6 @@
 -- Setting: the settings view's Lua class: background music and sound effects on or off (SoundManager, saved in
--- its PlayerPrefs), the render quality (GodBLL.quality, saved as KeyQuality) applied to the render setting.
+-- its PlayerPrefs), the render quality (GodBLL.quality, saved as KeyQuality) applied to the render setting. Closed, the
+-- view zooms out (its ViewAnimation) and goes when that is over.
 Setting = {}
 
 local model = dradevan.framework.Manager_BLL.instance.model
@@ -7,6 +8,7 @@ local model = dradevan.framework.Manager_BLL.instance.model
 function Setting._Init(gameObject, bll, listObject, params)
 	Setting.bll = bll
 	Setting.labels = { listObject[0]:GetComponent("UILabel"), listObject[1]:GetComponent("UILabel"), listObject[2]:GetComponent("UILabel") }
+	Setting.anim = listObject[3]:GetComponent("ViewAnimation")
 	Setting.Show()
 end
 
@@ -18,7 +20,9 @@ end
 
 function Setting._OnClick_Controller(paramInt, paramString, paramList)
 	if paramString == "Close" then
-		dradevan.framework.Manager_BLL.ReleaseView(Setting.bll)
+		-- ViewAnimation.Enum_AnimationType.ZoomOut
+		Setting.anim:SetAnimationType(1)
+		Setting.anim:RunWithCallback(function() dradevan.framework.Manager_BLL.ReleaseView(Setting.bll) end)
 		return
 	elseif paramString == "Music" then
 		model.attrSoundBackOn = not model.attrSoundBackOn
@@ -37,4 +41,5 @@ end
 function Setting._Destroy()
 	Setting.bll = nil
 	Setting.labels = nil
+	Setting.anim = nil
 end

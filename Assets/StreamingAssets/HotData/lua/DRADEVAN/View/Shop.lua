@@ -1,5 +1,5 @@
 -- Shop: the shop view's Lua class. A buy button opens the pay panel (ZhiFu_View) for its pay point; the panel's
--- OK pays through Data_Pay, and only a paid answer gives the goods.
+-- OK pays through Data_Pay, and only a paid answer gives the goods; cancelled, the panel slides away (TranslatePostion).
 Shop = {}
 
 -- What each pay point (by SomeCode.Enum_PayCodeType) gives once paid: a gift pack of Data_Xml, or coins.
@@ -11,6 +11,7 @@ local Goods = {
 function Shop._Init(gameObject, bll, listObject, params)
 	Shop.bll = bll
 	Shop.zhiFu = listObject[0]:GetComponent("ZhiFu_View")
+	Shop.slide = listObject[0]:GetComponent("TranslatePostion")
 	-- LiBaoPushBLL.Enum_ViewType.商店: the gift packs this view pushes.
 	GodBLL.publicData.liBaoPushBLL:StartPush(2)
 end
@@ -25,7 +26,7 @@ function Shop._OnClick_Controller(paramInt, paramString, paramList)
 		Shop.zhiFu:ClickOK()
 		Data_Pay.Pay(Shop.payCode, Goods[Shop.payCode].name, Shop.OnPaid, { payCode = Shop.payCode })
 	elseif paramString == "PayCancel" then
-		Shop.zhiFu:ClickX()
+		Shop.slide:ClickClose()
 	end
 end
 
@@ -53,4 +54,5 @@ end
 function Shop._Destroy()
 	Shop.bll = nil
 	Shop.zhiFu = nil
+	Shop.slide = nil
 end

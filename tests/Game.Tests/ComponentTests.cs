@@ -1,0 +1,135 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using dradevan.Item;
+using UnityEngine;
+using UnityPlayer;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>
+	/// The small components of the game where its prefabs, views and stages hold them: the coin arc and the enemies of
+	/// stage 19, the bosses' car and bus, banners, view animations, the sky, the pause view, arrows, and the rest.
+	/// </summary>
+	public class ComponentTests : PlayerTest
+	{
+		const string StagesPath = FirstScene.UIRootName + "/Camera/Layer_High/SelectStage/";
+		const string GameMainPath = FirstScene.UIRootName + "/Pool_God/GameMainRoot_Evbelio/GameMain/";
+		const string ItemsPath = GameMainPath + "BaseView/ItemManager/";
+		const string HighPath = FirstScene.UIRootName + "/Camera/Layer_High/";
+
+		static int Money { get { return GameMainBLL.instance.iStageMoney.attrValue; } }
+
+		/// <summary>Opens the stage view from the main menu and starts the run of the stage's button.</summary>
+		void StartStage(string button)
+		{
+			GodBLL.isForcePause = false;
+			BootToMenu();
+			Player.Click(MenuPath + "/Button_Stages");
+			Player.Click(StagesPath + button);
+			PlayerLoop.Run(20);
+			Assert.NotNull(PlayerManager.ins);
+		}
+
+		static void RunUntil(System.Func<bool> done)
+		{
+			for (int i = 0; i < 5000 && !done(); i++) PlayerLoop.Step();
+			Assert.True(done());
+		}
+
+		static void RunTo(float z) { RunUntil(() => PlayerManager.ins.transform.position.z >= z); }
+
+		/// <summary>A prefab of a bundle as the project holds it (bundles that take in no files read as they are).</summary>
+		static GameObject FromBundle(string bundle, string name)
+		{
+			string path = Path.Combine(Player.Options.Assets, "StreamingAssets", "HotData", bundle + ".assetbundle");
+			return (GameObject)AssetBundle.CreateFromFile(path).Load(name, typeof(GameObject));
+		}
+
+		/// <summary>True while the sound pool has a sound of that name out (a clip without length goes back a frame on).</summary>
+		static bool Playing(string sound)
+		{
+			PathologicalGames.SpawnPool pool;
+			return PathologicalGames.PoolManager.Pools.TryGetValue("Sound", out pool) && pool.spawned.Any(t => t.name.StartsWith(sound));
+		}
+
+		static List<string> CatchLog()
+		{
+			var log = new List<string>();
+			Application.RegisterLogCallback((text, stack, type) => log.Add(text));
+			return log;
+		}
+
+		public override void Dispose()
+		{
+			Application.RegisterLogCallback(null);
+			base.Dispose();
+		}
+
+		[Fact]
+		public void Stage19sCoinArcEnemiesAndTheirCoins()
+		{
+			List<string> log = CatchLog();
+			StartStage("Stage19");
+
+			// The arc the stage wrote with ME_MoneyList.SerializeStream: a bridge of 8 coins, 8 long and 3.5 high.
+			ME_MoneyList arc = Player.Find(ItemsPath + "Stage_19_Arc/001").GetComponent<ME_MoneyList>();
+			Vector3[] row = arc.objMoneyParent.transform.Cast<Transform>().Select(t => t.localPosition).ToArray();
+			Assert.Equal(8, row.Length);
+			Assert.Equal(Vector3.zero, row[0]);
+			Assert.Equal(new Vector3(0, 0, 8), row[7]);
+			Assert.InRange(row[3].y, 3f, 3.5f);
+			Assert.Equal(row[3].y, row[4].y, 3);
+
+			// Its XML, read into another arc of the pool, lays out the same row and writes the same XML.
+			var doc = new XmlDocument();
+			XmlElement saved = doc.CreateElement("Stage");
+			arc.Serialize(doc, saved);
+			ItemNode copyNode = ItemManager.CreateSingleItem("Item_Group");
+			ME_MoneyList copy = copyNode.GetComponent<ME_MoneyList>();
+			copy.Deserialize((XmlElement)saved.FirstChild, 1.15f);
+			copy.UpdateInGame();
+			Assert.Equal(row, copy.objMoneyParent.transform.Cast<Transform>().Select(t => t.localPosition).ToArray());
+			XmlElement again = doc.CreateElement("Stage");
+			copy.Serialize(doc, again);
+			Assert.Equal(saved.InnerXml, again.InnerXml);
+			copyNode.AddToBuffer(true);
+
+			// Run under it: the hero takes its two ends, the six over its head stay.
+			RunTo(70);
+			Assert.Equal(2, Money);
+			Assert.Equal(6, arc.objMoneyParent.transform.childCount);
+			Assert.Contains(log, l => l.StartsWith("PlayerCollider:OnTriggerEnter"));
+			// The road's light keeps to the camera (as it stood when the light's Update came, before the camera's move).
+			Vector3 light = Player.Find(GameMainPath + "Light").transform.localPosition;
+			Assert.InRange((GameMainBLL.instance.mainCamera.transform.localPosition - light).magnitude, 0f, 0.5f);
+
+			// The armoured hero strikes down the enemy in its lane: it bursts into coins that fly to the hero, flies
+			// off, and at the end of its flight goes back to the pool.
+			ItemNode enemy = Player.Find(ItemsPath + "Stage_19_Enemies/001").GetComponent<ItemNode>();
+			Animator fly = enemy.dataNew.animatorEnemy02Fly;
+			RunUntil(() => fly.currentState == "Fly");
+			int burst = Object.FindObjectsOfType<Money_EnemyBurst>().Count(m => m.enabled);
+			Assert.InRange(burst, 3, 5);
+			RunUntil(() => Money == 2 + burst);
+			RunUntil(() => !enemy.gameObject.activeSelf);
+			Assert.Equal("Stay", fly.currentState);
+
+			// The enemy on the left lane hides until the hero reaches its jump-out trigger, then changes lane with its
+			// effect and sound and goes back to its base action.
+			Transform hidden = Player.Find(ItemsPath + "Stage_19_Enemies/002").transform;
+			Assert.False(hidden.Find("Model").gameObject.activeSelf);
+			RunUntil(() => hidden.Find("Model").gameObject.activeSelf);
+			Animator model = hidden.Find("Model").GetComponent<Animator>();
+			Assert.Equal("HMove", model.currentState);
+			RunUntil(() => Playing("Sound_Eff_EnemyBianDao"));
+			Assert.NotNull(hidden.Find("Model/EffectParent/Eff_3D_Enemy01_HMove(Clone)"));
+			PlayerLoop.RunSeconds(1f);
+			Assert.Equal("BaseAction", model.currentState);
+			Assert.False(PlayerManager.ins.dead);
+			Assert.Equal(0, PlayerLoop.exceptionCount);
+		}
+	}
+}
