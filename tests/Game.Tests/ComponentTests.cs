@@ -131,5 +131,38 @@ namespace Game.Tests
 			Assert.False(PlayerManager.ins.dead);
 			Assert.Equal(0, PlayerLoop.exceptionCount);
 		}
+
+		// Stages 17 and 18 are played with role 0, whose hero has no skill: the skill items on the way end in the game's
+		// own error (PlayerManager.DoSkill), so these runs count exceptions.
+
+		[Fact]
+		public void ZhutianTongzi2ThrowsACarThatTheHeroRunsInto()
+		{
+			StartStage("Stage17");
+			// The fight: the boss's brain casts FarNormal1_Zhutian, a car where the boss stands, 1 up, in the hero's lane.
+			RunUntil(() => Player.Find(ItemsPath + "Car(Clone)") != null);
+			Transform car = Player.Find(ItemsPath + "Car(Clone)").transform;
+			Assert.Equal(BasicBoss.ins.transform.position + Vector3.up, car.position);
+			Assert.Equal((int)Enum_Zhutian2AnimatorState.skill_1, BasicBoss.ins.GetAnimatorState());
+			// The car stays where it fell; the boss runs on, and the hero runs into the car.
+			RunUntil(() => PlayerManager.ins.dead);
+			Assert.InRange(car.position.z - PlayerManager.ins.transform.position.z, 0f, 2f);
+		}
+
+		[Fact]
+		public void ZhutianTongzi3SendsABusOffAhead()
+		{
+			StartStage("Stage18");
+			// The boss comes closer (MeleeNormalSkill) and does its posture, BusGo_Posture: a bus 3 ahead of it.
+			RunUntil(() => Player.Find(ItemsPath + "Bus(Clone)") != null);
+			Transform bus = Player.Find(ItemsPath + "Bus(Clone)").transform;
+			Assert.Equal(3f, bus.position.z - BasicBoss.ins.transform.position.z, 0);
+			Assert.Equal((int)Enum_Zhutian3AnimatorState.skill_2, BasicBoss.ins.GetAnimatorState());
+			// The bus drives off at 100 a second (EasyMove), out of the hero's way.
+			float z = bus.position.z;
+			PlayerLoop.RunSeconds(1f);
+			Assert.Equal(100f, bus.position.z - z, 0);
+			Assert.False(PlayerManager.ins.dead);
+		}
 	}
 }
