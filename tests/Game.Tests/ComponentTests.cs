@@ -164,5 +164,95 @@ namespace Game.Tests
 			Assert.Equal(100f, bus.position.z - z, 0);
 			Assert.False(PlayerManager.ins.dead);
 		}
+
+		[Fact]
+		public void BannersTakeFourSlotsAndFreeThemWhenTheyEnd()
+		{
+			BootEmpty();
+			DanMuUI.InitDanMu();
+			Transform parent = new GameObject("Effects").transform;
+
+			// Four banners take the four slots; a fifth is dropped.
+			for (int i = 0; i < 5; i++) DanMuUI.Load_DanMu(Enum_Effect_DanMu_UI.Eff_DanMu_jinbi, parent);
+			PlayerLoop.Step();
+			AnimatorNew_TP_TS_TA[] banners = parent.GetComponentsInChildren<AnimatorNew_TP_TS_TA>();
+			Assert.Equal(new[] { 0, 1, 2, 3 }, banners.Select(b => b.orderIndex).ToArray());
+
+			// A banner slides in, its text fades out after a second, and when its tweens are over it goes.
+			Assert.InRange(banners[0].transform.localPosition.x, 300f, 400f);
+			PlayerLoop.RunSeconds(0.5f);
+			Assert.Equal(0f, banners[0].transform.localPosition.x, 3);
+			PlayerLoop.RunSeconds(1.1f);
+			Assert.Equal(0, parent.childCount);
+
+			// Their slots are free again.
+			DanMuUI.Load_DanMu(Enum_Effect_DanMu_UI.Eff_DanMu_jinbi, parent);
+			PlayerLoop.Step();
+			Assert.Equal(0, parent.GetComponentInChildren<AnimatorNew_TP_TS_TA>().orderIndex);
+			Assert.Equal(0, PlayerLoop.exceptionCount);
+		}
+
+		[Fact]
+		public void TheSkyCombinesItsBuildingsAndPlaysItsCloudTiles()
+		{
+			BootEmpty();
+			GameObject sky = (GameObject)Object.Instantiate(FromBundle("Gaming", "CitySunny"));
+			PlayerLoop.Step();
+
+			// The buildings' meshes of their one material are one mesh on Buildings; the parts are off.
+			Transform buildings = sky.transform.Find("Buildings");
+			Assert.False(buildings.Find("Left").gameObject.activeSelf);
+			Assert.False(buildings.Find("Right").gameObject.activeSelf);
+			Assert.NotNull(buildings.GetComponent<MeshFilter>().sharedMesh);
+			Assert.Equal("City", buildings.renderer.sharedMaterial.name);
+			Assert.True(buildings.renderer.enabled);
+			Assert.False(buildings.GetComponent<CombineChildren>().enabled);
+
+			// The clouds show their texture's tiles (4 x 2, a quarter by a half) in turn, 8 a second.
+			Material clouds = sky.transform.Find("Clouds").renderer.material;
+			PlayerLoop.RunSeconds(0.25f);
+			Assert.Equal(new Vector2(0.5f, 0.5f), clouds.GetTextureOffset("_MainTex"));
+			PlayerLoop.RunSeconds(0.5f);
+			Assert.Equal(new Vector2(0.5f, 0f), clouds.GetTextureOffset("_MainTex"));
+			Assert.Equal(0, PlayerLoop.exceptionCount);
+		}
+
+		[Fact]
+		public void TheRightArrowShowsItsHintOnceAndTurnsBackToHowItStood()
+		{
+			BootEmpty();
+			Object.Instantiate(FromBundle("Effect", "Pool_Effect"));
+			ItemNode arrow = ((GameObject)Object.Instantiate(FromBundle("Item", "Item_Arrow_Up"))).GetComponent<ItemNode>();
+			Transform model = arrow.transform.Find("Model");
+			PlayerLoop.RunSeconds(0.5f);
+			Quaternion shown = model.localRotation;
+
+			// The hint goes on the arrow's model once, however often it is asked for.
+			arrow.itemArraw.LoadRightEffect();
+			arrow.itemArraw.LoadRightEffect();
+			Assert.Equal(1, model.Cast<Transform>().Count(t => t.name.StartsWith("Eff_Role_jiantoutishi")));
+
+			// The arrow spins on; it turns back to how it stood when the hint came.
+			PlayerLoop.RunSeconds(0.5f);
+			Assert.NotEqual(shown, model.localRotation);
+			arrow.itemArraw.ResetRotation();
+			Assert.Equal(shown, model.localRotation);
+			Assert.Equal(0, PlayerLoop.exceptionCount);
+		}
+
+		[Fact]
+		public void TheQtesFirstShowPutsItsGlowOverTheRow()
+		{
+			BootEmpty();
+			GameObject view = (GameObject)Object.Instantiate(Resources.Load("Prefabs/UI/QTE_View"));
+			Transform root = view.transform.Find("Root");
+			PlayerLoop.Step();
+			Assert.Null(root.Find("Eff_UI_JiLuYi"));
+
+			root.gameObject.SetActive(true);
+			PlayerLoop.Step();
+			Assert.Equal(new Vector3(0, 220, 0), root.Find("Eff_UI_JiLuYi").localPosition);
+			Assert.Equal(0, PlayerLoop.exceptionCount);
+		}
 	}
 }
