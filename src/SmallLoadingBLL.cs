@@ -27,7 +27,7 @@ public class SmallLoadingBLL : MonoBehaviour
     /// <summary>
     /// 如果超时
     /// </summary>
-    private int iOvertime = 0;
+    private int iOvertime = 12;
 
     /// <summary>
     /// 计时索引

@@ -254,5 +254,146 @@ namespace Game.Tests
 			Assert.Equal(new Vector3(0, 220, 0), root.Find("Eff_UI_JiLuYi").localPosition);
 			Assert.Equal(0, PlayerLoop.exceptionCount);
 		}
+
+		[Fact]
+		public void MenuViewsAnimateAsTheyOpenAndClose()
+		{
+			List<string> log = CatchLog();
+			BootToMenu();
+
+			// The settings view zooms in as it opens, and out when it is closed; then it goes, and unloads its art.
+			Player.Click(MenuPath + "/Button_Setting");
+			Transform setting = Player.Find(HighPath + "Setting").transform;
+			PlayerLoop.Step();
+			Assert.InRange(setting.localScale.x, 0f, 0.5f);
+			PlayerLoop.RunSeconds(0.25f);
+			Assert.Equal(Vector3.one, setting.localScale);
+			UnloadRes unload = setting.GetComponent<UnloadRes>();
+			Assert.Single(unload.listTextrue);
+			Player.Click(HighPath + "Setting/Button_Close");
+			Assert.NotNull(Player.Find(HighPath + "Setting"));
+			PlayerLoop.RunSeconds(0.25f);
+			Assert.Equal(Vector3.zero, setting.localScale);
+			PlayerLoop.Step();
+			Assert.Null(Player.Find(HighPath + "Setting"));
+			Assert.Empty(unload.listMaterials);
+			Assert.Empty(unload.listTextrue);
+
+			// The shop's pay panel slides up into place, and cancelled slides down and away.
+			Player.Click(MenuPath + "/Button_Shop");
+			Player.Click(HighPath + "Shop/Button_LiBao");
+			Transform pay = Player.Find(HighPath + "Shop/ZhiFu").transform;
+			Assert.InRange(pay.localPosition.y, -Screen.height, -Screen.height / 2f);
+			PlayerLoop.RunSeconds(0.4f);
+			Assert.Equal(Vector3.zero, pay.localPosition);
+			Player.Click(HighPath + "Shop/ZhiFu/Button_X");
+			Assert.True(pay.gameObject.activeSelf);
+			PlayerLoop.RunSeconds(0.4f);
+			Assert.Equal(-Screen.height, pay.localPosition.y, 0);
+			Assert.False(pay.gameObject.activeSelf);
+
+			// A demo's button runs a view animation with its callback (ViewAnimationDemo.RunAnimation).
+			GameObject demo = new GameObject("Demo");
+			demo.SetActive(false);
+			ViewAnimation anim = demo.AddComponent<ViewAnimation>();
+			anim.isRunOnStart = false;
+			anim.enumAnimType = ViewAnimation.Enum_AnimationType.MoveIn;
+			anim.v3StartPoint = new Vector3(0, 600, 0);
+			demo.AddComponent<ViewAnimationDemo>().anim = anim;
+			demo.SetActive(true);
+			demo.GetComponent<ViewAnimationDemo>().RunAnimation();
+			PlayerLoop.RunSeconds(0.5f);
+			Assert.Equal(Vector3.zero, demo.transform.localPosition);
+			Assert.Contains(">>>>>>>>>>>>Callback_Animation: [Animation finished]", log);
+			Assert.Equal(0, PlayerLoop.exceptionCount);
+		}
+
+		[Fact]
+		public void TheSmallLoadingHintCountsItsDotsAndGivesUpAfter12Seconds()
+		{
+			List<string> log = CatchLog();
+			BootToMenu();
+
+			SmallLoadingBLL.Show();
+			UILabel dots = Player.Find(FirstScene.UIRootName + "/Pool_God/SmallLoading(Clone)/Dots").GetComponent<UILabel>();
+			PlayerLoop.Step();
+			Assert.Equal(".", dots.text);
+			PlayerLoop.Run(10);
+			Assert.Equal("..", dots.text);
+
+			// Asked again while it shows, it has 12 seconds from then; then the player is told and it hides.
+			PlayerLoop.RunSeconds(6f);
+			SmallLoadingBLL.Show();
+			PlayerLoop.RunSeconds(11.5f);
+			Assert.True(dots.gameObject.activeInHierarchy);
+			PlayerLoop.RunSeconds(1f);
+			Assert.False(dots.gameObject.activeInHierarchy);
+			Assert.Contains(log, l => l.Contains("连接服务器超时，请稍后再试"));
+
+			// Shown and hidden by the caller, it gives no toast.
+			log.Clear();
+			SmallLoadingBLL.Show();
+			Assert.True(dots.gameObject.activeInHierarchy);
+			SmallLoadingBLL.Hide();
+			PlayerLoop.RunSeconds(13f);
+			Assert.DoesNotContain(log, l => l.Contains("连接服务器超时"));
+			Assert.Equal(0, PlayerLoop.exceptionCount);
+		}
+
+		[Fact]
+		public void TheVoidBossModelRoarsInItsShowClip()
+		{
+			BootToMenu();
+			GameObject boss = (GameObject)Object.Instantiate(FromBundle("Item", "Boss_Void"));
+			Animator model = boss.transform.Find("Model").GetComponent<Animator>();
+			Assert.False(Playing("Sound_Gesture_ShouShiBoss"));
+
+			RunUntil(() => Playing("Sound_Gesture_ShouShiBoss"));
+			Assert.Equal("show", model.currentState);
+			PlayerLoop.RunSeconds(1.1f);
+			Assert.Equal("idle", model.currentState);
+			Assert.Equal(0, PlayerLoop.exceptionCount);
+		}
+
+		[Fact]
+		public void ACameraPathTestScenesHeroBehavesAsInGameAndStandsIdle()
+		{
+			BootToMenu();
+			// The scene's hero, awake but not started, set up as a menu's hero is (Role3D_Evbelio).
+			PlayerManager hero = ((GameObject)Object.Instantiate(FromBundle("Role_Dama", "Role_Dama"))).GetComponent<PlayerManager>();
+			hero.isLoadInGame = false;
+			GameObject scene = new GameObject("TestCameraPath");
+			scene.SetActive(false);
+			scene.AddComponent<TestCameraPath>().player = hero;
+
+			scene.SetActive(true);
+
+			Assert.True(hero.isLoadInGame);
+			Assert.Equal((int)Enum_PlayerAnimatorState.idle, hero.transform.Find("qingjia").GetComponent<Animator>().GetInteger("iAnimatorState"));
+			Assert.Equal(0, PlayerLoop.exceptionCount);
+		}
+
+		[Fact]
+		public void WhileTheGameIsPausedThePauseViewsTitleAndGlowPlayOnRealTime()
+		{
+			BootToMenu();
+			Player.Click(MenuPath + "/Button_Start");
+			PlayerLoop.Run(80);
+			Player.Command("back");
+			Assert.Equal(0f, Time.timeScale);
+			Transform pause = Player.Find(HighPath + "GamePause").transform;
+			Animator title = pause.Find("Title").GetComponent<Animator>();
+			ParticleSystem glow = pause.Find("Glow").GetComponent<ParticleSystem>();
+
+			// The title's animator runs on unscaled time (Tools_Animator): its half-second show is over; the glow is
+			// stepped by the real time that passed (PlayParticleWhenTime0), from the paused frame after the first.
+			Assert.Equal(AnimatorUpdateMode.UnscaledTime, title.updateMode);
+			PlayerLoop.Run(60);
+			Assert.Equal(0f, Time.timeScale);
+			Assert.Equal("idle", title.currentState);
+			Assert.Equal(59f / 60f, glow.time, 3);
+			Assert.False(glow.isPlaying);
+			Assert.Equal(0, PlayerLoop.exceptionCount);
+		}
 	}
 }
