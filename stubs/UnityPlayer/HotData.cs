@@ -135,12 +135,12 @@ namespace UnityPlayer
 	///                            (Enum_ItemTriggerEffectType) and its index, its trigger box of that size
 	///                            standing on the item's place; with gesture, a gesture obstacle's panels
 	///                            (ItemGestureManager's data, 1.14 on)
+	///       [move S D T]         it moves towards the hero at speed S for distance D once the hero is T from it
 	///     item ID Item_Group X Y Z arc TYPE NUM LENGTH HEIGHT SHAPE C2 C3 HMOVE
 	///                            a coin arc (1.12 on): its row as the editor's ME_MoneyList writes it
 	///                            (SerializeStream): ME_MoneyList.Type, the count, the length along the road and
 	///                            the height, ME_MoneyList.Enum_ListType, the Bezier control points, the shift
 	///                            to the right over its length
-	///       [move S D T]         it moves towards the hero at speed S for distance D once the hero is T from it
 	///     child GROUP X Y Z      one more of the item before it, of group GROUP
 	/// </summary>
 	public static class StageSource
