@@ -10,21 +10,7 @@ namespace Game.Tests
 	/// </summary>
 	public class BossRunTests : PlayerTest
 	{
-		const string StagesPath = FirstScene.UIRootName + "/Camera/Layer_High/SelectStage/";
 		const string GameMainPath = FirstScene.UIRootName + "/Pool_God/GameMainRoot_Evbelio/GameMain";
-
-		/// <summary>Opens the stage view from the main menu and clicks the stage's button; the loading runs.</summary>
-		void StartStage(string button)
-		{
-			// A fresh device's process: a quit dialog an earlier test left open in this process leaves the game's
-			// static pause flag set (GodBLL.isForcePause), which a new run would start with.
-			GodBLL.isForcePause = false;
-			BootToMenu();
-			Player.Click(MenuPath + "/Button_Stages");
-			Player.Click(StagesPath + button);
-			PlayerLoop.Run(20);
-			Assert.NotNull(PlayerManager.ins);
-		}
 
 		[Fact]
 		public void TheIntroPathIsSkippedAndTheEndPathShowsTheWin()

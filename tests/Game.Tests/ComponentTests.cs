@@ -15,29 +15,11 @@ namespace Game.Tests
 	/// </summary>
 	public class ComponentTests : PlayerTest
 	{
-		const string StagesPath = FirstScene.UIRootName + "/Camera/Layer_High/SelectStage/";
 		const string GameMainPath = FirstScene.UIRootName + "/Pool_God/GameMainRoot_Evbelio/GameMain/";
 		const string ItemsPath = GameMainPath + "BaseView/ItemManager/";
 		const string HighPath = FirstScene.UIRootName + "/Camera/Layer_High/";
 
 		static int Money { get { return GameMainBLL.instance.iStageMoney.attrValue; } }
-
-		/// <summary>Opens the stage view from the main menu and starts the run of the stage's button.</summary>
-		void StartStage(string button)
-		{
-			GodBLL.isForcePause = false;
-			BootToMenu();
-			Player.Click(MenuPath + "/Button_Stages");
-			Player.Click(StagesPath + button);
-			PlayerLoop.Run(20);
-			Assert.NotNull(PlayerManager.ins);
-		}
-
-		static void RunUntil(System.Func<bool> done)
-		{
-			for (int i = 0; i < 5000 && !done(); i++) PlayerLoop.Step();
-			Assert.True(done());
-		}
 
 		static void RunTo(float z) { RunUntil(() => PlayerManager.ins.transform.position.z >= z); }
 

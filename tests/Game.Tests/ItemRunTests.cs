@@ -40,12 +40,6 @@ namespace Game.Tests
 		/// <summary>Runs frames until the hero is at z (on the stage's road) or the condition holds.</summary>
 		static void RunTo(float z) { RunUntil(() => Hero.transform.position.z >= z); }
 
-		static void RunUntil(Func<bool> done)
-		{
-			for (int i = 0; i < 20000 && !done(); i++) PlayerLoop.Step();
-			Assert.True(done());
-		}
-
 		[Fact]
 		public void GemsCoinsAndEnergyAreCounted()
 		{

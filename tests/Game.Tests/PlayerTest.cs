@@ -35,6 +35,27 @@ namespace Game.Tests
 		}
 
 		protected const string MenuPath = FirstScene.UIRootName + "/Camera/Layer_Low/MainMenu";
+		protected const string StagesPath = FirstScene.UIRootName + "/Camera/Layer_High/SelectStage/";
+
+		/// <summary>Opens the stage view from the main menu and clicks the stage's button; the loading runs.</summary>
+		protected void StartStage(string button)
+		{
+			// A fresh device's process: a quit dialog an earlier test left open in this process leaves the game's
+			// static pause flag set (GodBLL.isForcePause), which a new run would start with.
+			GodBLL.isForcePause = false;
+			BootToMenu();
+			Player.Click(MenuPath + "/Button_Stages");
+			Player.Click(StagesPath + button);
+			UnityEngine.PlayerLoop.Run(20);
+			Assert.NotNull(PlayerManager.ins);
+		}
+
+		/// <summary>Runs frames until the condition holds.</summary>
+		protected static void RunUntil(System.Func<bool> done)
+		{
+			for (int i = 0; i < 20000 && !done(); i++) UnityEngine.PlayerLoop.Step();
+			Assert.True(done());
+		}
 
 		public virtual void Dispose()
 		{
