@@ -14,7 +14,6 @@ namespace Game.Tests
 	/// </summary>
 	public class ItemRunTests : PlayerTest
 	{
-		const string StagePath = FirstScene.UIRootName + "/Camera/Layer_High/SelectStage/Stage11";
 		const string RunPath = FirstScene.UIRootName + "/Pool_God/GameMainRoot_Evbelio/GameMain";
 		const string HudPath = RunPath + "/GameUIRoot";
 		const string RolePath = FirstScene.UIRootName + "/Camera/Layer_High/Role";
@@ -30,8 +29,7 @@ namespace Game.Tests
 		PlayerManager StartItemsStage()
 		{
 			BootToMenu();
-			Player.Click(MenuPath + "/Button_Stages");
-			Player.Click(StagePath);
+			ClickStage("Stage11");
 			PlayerLoop.Run(80);
 			Assert.Equal("Stage_11", GameMainBLL.instance.strStageName);
 			return Hero;
@@ -184,8 +182,7 @@ namespace Game.Tests
 			{
 				GodBLL.publicData.ChangeItemNum(id, 1);
 			}
-			Player.Click(MenuPath + "/Button_Stages");
-			Player.Click(StagePath);
+			ClickStage("Stage11");
 			PlayerLoop.Run(80);
 			Assert.Equal("Role_Lgn", Hero.name);
 

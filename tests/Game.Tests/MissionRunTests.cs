@@ -36,10 +36,10 @@ namespace Game.Tests
 			MessageBox.isShow = false;
 		}
 
-		static void StartStage(string button)
+		/// <summary>Starts the stage's run from the main menu that is up; the loading runs.</summary>
+		static void EnterStage(string button)
 		{
-			Player.Click(MenuPath + "/Button_Stages");
-			Player.Click(HighPath + "/SelectStage/" + button);
+			ClickStage(button);
 			PlayerLoop.RunSeconds(2f);
 			Assert.NotNull(PlayerManager.ins);
 		}
@@ -60,7 +60,7 @@ namespace Game.Tests
 			BootToMenu();
 			MissionCondition jumps = GodBLL.missionData.arrCurrentMissionData[0];
 			Assert.Equal("跳跃30次", jumps.strDescription);
-			StartStage("Stage13");
+			EnterStage("Stage13");
 
 			for (int i = 0; i < 31; i++)
 			{
@@ -109,7 +109,7 @@ namespace Game.Tests
 		public void TheObstacleLosesTheRunAndGivingUpShowsTheFailView()
 		{
 			BootToMenu();
-			StartStage("Stage14");
+			EnterStage("Stage14");
 
 			PlayerLoop.RunSeconds(8f);
 			Assert.True(PlayerManager.ins.dead);
@@ -130,7 +130,7 @@ namespace Game.Tests
 		public void TheFirstFailureGivesARevivalWhichBringsTheHeroBackToWin()
 		{
 			BootToMenu();
-			StartStage("Stage14");
+			EnterStage("Stage14");
 			PlayerLoop.RunSeconds(8f);
 			Assert.True(PlayerManager.ins.dead);
 			Assert.Equal(0f, Time.timeScale);
@@ -164,7 +164,7 @@ namespace Game.Tests
 		public void TheBackKeyPausesTheRunUntilItsResumeCountsThreeTwoOne()
 		{
 			BootToMenu();
-			StartStage("Stage13");
+			EnterStage("Stage13");
 			PlayerLoop.RunSeconds(1f);
 
 			Player.Command("back");
@@ -198,7 +198,7 @@ namespace Game.Tests
 		public void TheTutorialIsShownOnTheFirstRunOfStageOneOnly()
 		{
 			BootToMenu();
-			StartStage("Stage1");
+			EnterStage("Stage1");
 			Assert.True(PlayerManager.ins.isTeachModel);
 
 			// The jump step: the run slows down until the player swipes up.
@@ -228,7 +228,7 @@ namespace Game.Tests
 			Assert.Null(TeachBLL.ins);
 			Player.Click(HighPath + "/GameWin/Button_Back");
 
-			StartStage("Stage1");
+			EnterStage("Stage1");
 			Assert.False(PlayerManager.ins.isTeachModel);
 			PlayerLoop.RunSeconds(15f);
 			Assert.Null(Player.Find(GameMainPath));

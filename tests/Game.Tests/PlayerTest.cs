@@ -44,10 +44,16 @@ namespace Game.Tests
 			// static pause flag set (GodBLL.isForcePause), which a new run would start with.
 			GodBLL.isForcePause = false;
 			BootToMenu();
-			Player.Click(MenuPath + "/Button_Stages");
-			Player.Click(StagesPath + button);
+			ClickStage(button);
 			UnityEngine.PlayerLoop.Run(20);
 			Assert.NotNull(PlayerManager.ins);
+		}
+
+		/// <summary>Opens the stage view from the main menu and clicks the stage's button.</summary>
+		protected static void ClickStage(string button)
+		{
+			Player.Click(MenuPath + "/Button_Stages");
+			Player.Click(StagesPath + button);
 		}
 
 		/// <summary>Runs frames until the condition holds.</summary>
