@@ -95,7 +95,7 @@ public class Active_Data_Node {
             // suggests.
             for (iiii = arrInts.Length - 1; iiii > 0; iiii--) {//i为数组长度
                                                                //随机位置和最后位置交换
-                rand = ConstTools.RandomExceptMax(0, iiii);
+                rand = ConstTools.RandomExceptMax(0, iiii + 1);
                 half = arrInts[rand];
                 arrInts[rand] = arrInts[iiii];
                 arrInts[iiii] = half;
