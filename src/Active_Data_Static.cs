@@ -203,6 +203,7 @@ public class Active_Data_Static {
                 }
 
                 Debug.LogError("-------跳出---------活动奖励次数: " + AutoCompelteTimes);
+                AutoCompelteTimes = 0;
 
             }
 
@@ -336,9 +337,8 @@ public class Active_Data_Static {
                 Debug.LogError(List_Active_ser[i] + "   剩余时间>>>>" + active_seconds[i].ToString());
             }
 
-            // Only the first expired activity from the end is removed because of the break.
-            // Removal does not shrink active_seconds, so later indices in it no longer line up
-            // with the lists.
+            // Every expired activity is removed, and active_seconds is then rebuilt so its
+            // indices line up with the lists.
             for (int i = List_Active_ser.Count - 1; i >= 0; i--) {
                 if (active_seconds[i] <= 0) {
                     //活动时间结束
@@ -347,10 +347,10 @@ public class Active_Data_Static {
                     dateTime_start_active.RemoveAt(i);
                     dateTime_end_active.RemoveAt(i);
                     timeSpan_active.RemoveAt(i);
-                    break;
                 }
 
             }
+            active_seconds = timeSpan_active.ConvertAll(t => t.TotalSeconds).ToArray();
 
             #region ====读取活动数据内容
             // The shared activity content file is read once if any listed activity is still live.
