@@ -55,12 +55,12 @@ public class AwardModel : MonoBehaviour
         string iconName = null;
         string num = null;
         // Every slot is visited: the first awardNum show entries from the Lua table, the rest are
-        // hidden. Lua tables start at 1, hence i + 1. An awardNum above the table's entries leaves
-        // t null.
+        // hidden. Lua tables start at 1, hence i + 1. Slots beyond the table's entries are hidden
+        // too.
         for (int i = 0; i < iMax; i++)
         {
             innerModel = this.arrInnerModel[i];
-            if (i < this.iAwardNum)
+            if (i < this.iAwardNum && i < iLuaCount)
             {
                 t = table[i + 1] as LuaTable;
                 name = t["name"].ToString();
