@@ -110,7 +110,7 @@ public class BuffManager {
                 // The recursive call already runs the ChargeRunning branch and sends BeginBuff, so
                 // returning here keeps the signal at the bottom from firing a second time for
                 // KaiJu200.
-                ChargeRunning_StartGame(100);
+                ChargeRunning_StartGame(200);
                 return;
             case Enum_ItemSingleEffect.WuDi:
                 DanMu_ListByRight(itemSingleEffect);
@@ -135,6 +135,7 @@ public class BuffManager {
 
                 // The magnet heart effect is attached to the heart anchor at zero offset. The
                 // magnet body effect is added below and shared with charge run.
+                DestroyPoolItem(EffectManager.strPoolName, ref transCiTieEffect);
                 transCiTieEffect = EffectManager.LoadEffect("Eff_Role_CiTie", PlayerManager.ins.GetGuadian_Heart(), Vector3.zero, Quaternion.identity);
 
                 AddCiTieEffect_Xifu();
@@ -272,6 +273,7 @@ public class BuffManager {
                 SoundManager.PlayerSoundEffect(Enum_SoundEffect.Sound_Eff_CiTie);
                 DanMu_ListByRight(itemSingleEffect);
 
+                DestroyPoolItem(EffectManager.strPoolName, ref transCiTieEffect);
                 transCiTieEffect = EffectManager.LoadEffect("Eff_Role_CiTie", PlayerManager.ins.GetGuadian_Heart(), Vector3.zero, Quaternion.identity);
 
                 AddCiTieEffect_Xifu();
@@ -772,9 +774,9 @@ public class BuffManager {
             //停止挂点的粒子系统也需要摧毁
             ObjectManager.Destroy(EffectManager.strPoolName, transEffectChargeRunning, PlayerManager.ins.transform);
             transEffectChargeRunning = null;
-            // Only the field is dropped here. The magnet effect it held is not returned by this
-            // method.
-            transCiTieEffect = null;
+            // The magnet effect is returned here only when the magnet buff is no longer active.
+            if (!PlayerManager.ins.playerBuff.bCiTie)
+                DestroyPoolItem(EffectManager.strPoolName, ref transCiTieEffect);
         }
 
         // The luck-guard effect plays only when no QTE is in progress.
@@ -901,7 +903,12 @@ public class BuffManager {
         PlayerManager.ins.playerBuff.bChargeRunning = false;
         PlayerManager.ins.playerBuff.bStunned = false;
         PlayerManager.ins.playerBuff.bReduceSpeed = false;
+        PlayerManager.ins.playerBuff.bDoubleCoin = false;
 
+        if (iDoubleCoinKey != -1)
+        {
+            TimeCounter.ClearTimeDataAndCallback(iDoubleCoinKey);
+        }
         if (iCiTieKey != -1)
         {
             TimeCounter.ClearTimeDataAndCallback(iCiTieKey);
@@ -961,6 +968,7 @@ public class BuffManager {
         iImReviveKey = -1;
         iStunnedKey = -1;
         iReduceSpeedKey = -1;
+        iDoubleCoinKey = -1;
 
         //UI状态清除
         if (GameMainBLL.instance != null && GameMainBLL.instance.uiRootBLL != null)
