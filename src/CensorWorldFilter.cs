@@ -9,7 +9,7 @@ public class CensorWorldFilter : MonoBehaviour
 
     public List<string> censorWorldsList = new List<string>();
 
-    string fileFullPath = Application.streamingAssetsPath + "/" +"CensorWords.txt";
+    string fileFullPath = string.Empty;
 
 
     private static CensorWorldFilter ins = null;
