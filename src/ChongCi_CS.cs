@@ -192,6 +192,7 @@ public class ChongCi_CS : MonoBehaviour {
 
         //点击成功购买道具，自动拥有并自动使用
         chongci_Mi = 100;
+        ItemID = Enum_ItemID.KaiJu100;
         ClickIcon();
     }
 
