@@ -41,11 +41,12 @@ public class CombineChildren : MonoBehaviour {
 				}
 			
 				curRenderer.enabled = false;
-			}
 
-            // Every filter's object is deactivated, including ones skipped above for a missing
-            // mesh or a disabled or absent renderer.
-            filter.gameObject.SetActive(false);
+                // Every combined filter's object other than this one is deactivated; ones skipped
+                // above for a missing mesh or a disabled or absent renderer stay as they are.
+                if (filter.gameObject != gameObject)
+                    filter.gameObject.SetActive(false);
+			}
 
 		}
 		
