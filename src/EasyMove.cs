@@ -21,7 +21,7 @@ public class EasyMove : MonoBehaviour
 
     void OnSpawned()
     {
-
+        this.enabled = true;
 
     }
 
