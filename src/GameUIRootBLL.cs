@@ -1453,12 +1453,12 @@ public class GameUIRootBLL : MonoBehaviour
         }
         else if (time < showTime)
         {
-            // While this flag is set, the label stays hidden but iTweenPrevSecond is still seeded.
-            // The next call then sees it inactive again and re-seeds, so the sound plays every
-            // frame until the flag clears.
+            // While this flag is set, the label stays hidden and nothing else happens; a later
+            // call shows it once the flag clears.
             if (PlayerManager.ins.bJieliProcessing)
             {
                 objEndlessCountDown.SetActive(false);
+                return;
             }
             else
             {
