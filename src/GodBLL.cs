@@ -113,12 +113,12 @@ public class GodBLL : MonoBehaviour
 	public static bool isSerData_ShangCheng = false;
 
     /// <summary>
-    /// Stored shifted by extValue and truncated on read. Setting 500 stores 510.345f, and the
-    /// getter casts the float difference back to int.
+    /// Stored shifted by extValue and rounded on read. Setting 500 stores 510.345f, and the
+    /// getter rounds the float difference back to int.
     /// </summary>
     public static int HighMeter
     {
-        get { return (int)(_HighMeter - extValue); }
+        get { return Mathf.RoundToInt(_HighMeter - extValue); }
         set { _HighMeter = value + extValue; }
     }
 

@@ -30,6 +30,9 @@ namespace Game.Tests
 			BootToMenu();
 			GodBLL.publicData.attrJinBi = 1234;
 			Assert.NotEqual(1234, PlayerPrefs.GetInt("KeyMoneyNum"));
+			// The endless high score, kept shifted in memory, is saved as it was run.
+			GodBLL.instance.SaveHighScore(505);
+			Assert.Equal(505, PlayerPrefs.GetInt("KeyEndlessHighScore"));
 
 			Player.Shutdown();
 			BootToMenu();
