@@ -15,10 +15,13 @@ public class TimeData_Low_CS : MonoBehaviour {
 	void aWake () {
         index = 0;
     }
-    void Start()
+    void Awake()
     {
         low = this;
         Clear();
+    }
+    void Start()
+    {
         // Nodes are decremented every timeLow seconds (10 by default), starting immediately;
         // changing timeLow after Start does not change the repeat rate, but does change the amount
         // each tick subtracts.
