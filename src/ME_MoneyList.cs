@@ -115,15 +115,14 @@ public class ME_MoneyList : MonoBehaviour
 				}
 				objListParent = this.objMoneyParent;
 				listCertainList = this.listMoney;
-				// The stage totals are raised by the list size before this node is added, so they
-				// grow by the count already present, not by one.
-				GodBLL.iJinBi_InStage += listCertainList.Count;
+				// The stage totals are raised by one for each node created.
+				GodBLL.iJinBi_InStage += 1;
 				break;
 			case Type.Energy:
 				tfOri = ObjectManager.LoadPrefab("Item", "Item_Energy");
 				objListParent = this.objEnergyParent;
 				listCertainList = this.listEnery;
-				GodBLL.iNengLiang_InStage += listCertainList.Count;
+				GodBLL.iNengLiang_InStage += 1;
 				break;
 		}
 		if (tfOri != null)

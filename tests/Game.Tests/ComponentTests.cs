@@ -64,6 +64,8 @@ namespace Game.Tests
 			Assert.Equal(new Vector3(0, 0, 8), row[7]);
 			Assert.InRange(row[3].y, 3f, 3.5f);
 			Assert.Equal(row[3].y, row[4].y, 3);
+			// The stage's coin count takes its eight coins once each.
+			Assert.Equal(8, GodBLL.iJinBi_InStage);
 
 			// Its XML, read into another arc of the pool, lays out the same row and writes the same XML.
 			var doc = new XmlDocument();
