@@ -274,8 +274,14 @@ public class MessageBox : MonoBehaviour
                 break;
             case Enum_Type.ButtonYesNo:
             case Enum_Type.ButtonYesNo_Close:
-                messageBox.labelButtonLeft.text = leftMiddleText;
-                messageBox.labelButtonRight.text = rightText;
+                if (flashType != Enum_ButtonFlash.ButtonRight)
+                {
+                    messageBox.labelButtonLeft.text = leftMiddleText;
+                }
+                if (flashType != Enum_ButtonFlash.ButtonLeft)
+                {
+                    messageBox.labelButtonRight.text = rightText;
+                }
                 break;
         }
     }
