@@ -104,7 +104,7 @@ public class Money : MonoBehaviour
 				fSpeed += 1f * fAcceleration;
 				// Starts a third of the way from max to min: with 1 and 0.2 this gives about
 				// 0.733.
-				fScale = fCoinScaleMax / 3f + fCoinScaleMin * 2f / 3f;
+				fScale = fCoinScaleMax * 2f / 3f + fCoinScaleMin / 3f;
 				transform.Translate(Vector3.up * 1.2f);
 				break;
 			default:
