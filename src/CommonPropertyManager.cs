@@ -73,7 +73,7 @@ public static class CommonPropertyManager
 
         Read_Data_Node node = GodBLL.publicData.List_Common_Data[(int)eCommon];
         // A level that was never saved counts as 0, so the bonus is 0.
-        float iDelta = float.Parse(node.strStageStarData[(int)Enum_StageStarData.CommonProperty_AddValueEachLv]);
+        float iDelta = float.Parse(node.strStageStarData[(int)Enum_StageStarData.CommonProperty_AddValueEachLv], System.Globalization.CultureInfo.InvariantCulture);
         return iDelta * iLevel_Current;
     }
 

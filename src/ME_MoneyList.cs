@@ -400,13 +400,13 @@ public class ME_MoneyList : MonoBehaviour
 		valueType = root.GetAttribute("Num");
 		this.iNum = int.Parse(valueType);
 		valueType = root.GetAttribute("fBaseLength");
-		this.fBaseLength = float.Parse(valueType);
+		this.fBaseLength = float.Parse(valueType, System.Globalization.CultureInfo.InvariantCulture);
 		valueType = root.GetAttribute("fHeight");
-		this.fHeight = float.Parse(valueType);
+		this.fHeight = float.Parse(valueType, System.Globalization.CultureInfo.InvariantCulture);
 		valueType = root.GetAttribute("Enum_ListType");
 		this.eListType = (Enum_ListType)System.Enum.Parse(typeof(Enum_ListType), valueType);
 		valueType = root.GetAttribute("fScaleOfLength");
-		this.fScaleOfLength = float.Parse(valueType);
+		this.fScaleOfLength = float.Parse(valueType, System.Globalization.CultureInfo.InvariantCulture);
 		// A negative scale is read as a mirrored half bridge and turned into InversehalfBridge
 		// with scale 1.
 		if (fScaleOfLength < 0f)
@@ -415,14 +415,14 @@ public class ME_MoneyList : MonoBehaviour
 			this.eListType = Enum_ListType.InversehalfBridge;
 		}
 		valueType = root.GetAttribute("fPtControl2");
-		this.fPtControl2 = float.Parse(valueType);
+		this.fPtControl2 = float.Parse(valueType, System.Globalization.CultureInfo.InvariantCulture);
 		valueType = root.GetAttribute("fPtControl3");
-		this.fPtControl3 = float.Parse(valueType);
+		this.fPtControl3 = float.Parse(valueType, System.Globalization.CultureInfo.InvariantCulture);
 		// Older saves may have no fHorizonMove; the field then keeps its current value.
 		if (root.HasAttribute("fHorizonMove"))
 		{
 			valueType = root.GetAttribute("fHorizonMove");
-			this.fHorizonMove = float.Parse(valueType);
+			this.fHorizonMove = float.Parse(valueType, System.Globalization.CultureInfo.InvariantCulture);
 		}
 		ChangeList();
 		ShowHideListObject(iNum);

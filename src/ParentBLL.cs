@@ -197,7 +197,7 @@ public class ParentBLL : MonoBehaviour
 
         // The file starts with its format version as a string; every later optional field depends
         // on it, so reads must stay in this exact order or the stream desynchronises.
-        float version = float.Parse(r.ReadString());
+        float version = float.Parse(r.ReadString(), System.Globalization.CultureInfo.InvariantCulture);
 
         if (version >= 1.04f)
         {

@@ -135,8 +135,8 @@ public partial class PlayerManager : MonoBehaviour
 			{
 				iMaxEnergy = 100.0f;
 			}
-			BuffManager.ins.fSkillBuff_Continous = float.Parse(GodBLL.publicData.GetRoleAttr(tempType, PublicData.Enum_RoleAttrIndex.SpeedUp_Time, tempLevel - 1));
-			BuffManager.ins.fSpeedAfterSkill = float.Parse(GodBLL.publicData.GetRoleAttr(tempType, PublicData.Enum_RoleAttrIndex.SkillSpeed, 0));
+			BuffManager.ins.fSkillBuff_Continous = float.Parse(GodBLL.publicData.GetRoleAttr(tempType, PublicData.Enum_RoleAttrIndex.SpeedUp_Time, tempLevel - 1), System.Globalization.CultureInfo.InvariantCulture);
+			BuffManager.ins.fSpeedAfterSkill = float.Parse(GodBLL.publicData.GetRoleAttr(tempType, PublicData.Enum_RoleAttrIndex.SkillSpeed, 0), System.Globalization.CultureInfo.InvariantCulture);
 			GameMainBLL.instance.uiRootBLL.iNum_AutoJiLuYi = 0;
 			GameMainBLL.instance.uiRootBLL.iNum_SkillCount = 1;
 			GameMainBLL.instance.uiRootBLL.iNum_SkillCountCur = 1;

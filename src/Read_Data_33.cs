@@ -712,7 +712,7 @@ public class Read_Data_33
             {
                 node.jinbi_up = this.TongJi_JinBi_Up(data[i, 8]);
                 node.timeDelay = this.TongJi_TimeDelay(data[i, 9]);
-                node.timeDelay_LevelUp = float.Parse(data[i, 11]);
+                node.timeDelay_LevelUp = float.Parse(data[i, 11], System.Globalization.CultureInfo.InvariantCulture);
                 node.iZuanShi_LevelUp_Full = int.Parse(data[i, 13]);
             }
             if (node.iType == 5)
@@ -838,7 +838,7 @@ public class Read_Data_33
         float[] values = new float[count];
         for (int i = 0; i < count; i++)
         {
-            values[i] = float.Parse(str_element[i]);
+            values[i] = float.Parse(str_element[i], System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return values;
