@@ -744,7 +744,7 @@ public partial class PlayerManager : MonoBehaviour
 			{
 				break;
 			}
-			else if (IsFinishBrainTeach() && ConstValue.iStageIndex == 3)                           // 有尽头脑教学教学结束
+			else if (IsFinishBrainTeach() && ConstValue.iStageIndex == 101)                         // 有尽头脑教学教学结束
 			{
 				break;
 			}
