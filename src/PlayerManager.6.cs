@@ -457,7 +457,7 @@ public partial class PlayerManager : MonoBehaviour
                 playerCount.PlayerUseSkill();
             }
         }
-        else if (angerValue == iMaxAnger)
+        else if (angerValue >= iMaxAnger)
         {
             DoSkillShow();
 			// The meter empties only when the current skill count is zero. Otherwise the full
