@@ -349,7 +349,7 @@ public class Role3D_Evbelio : MonoBehaviour
 		{
 			return;
 		}
-		if (playerManager[indexOld].GetComponent<PlayerMaterial>() != null)
+		if (playerManager[indexOld] != null && playerManager[indexOld].GetComponent<PlayerMaterial>() != null)
 		{
 			playerManager[indexOld].GetComponent<PlayerMaterial>().WaitAndHalfHide(0.2f, fTimeWaitYingHua, fChangeCharacterDelay);
 		}
@@ -426,7 +426,10 @@ public class Role3D_Evbelio : MonoBehaviour
 		}
 		int iIndexOld = (int)something[0];
 		int num = (int)something[1];
-		playerManager[iIndexOld_needingMove].transform.localPosition = v3PosIdle;
+		if (playerManager[iIndexOld_needingMove] != null)
+		{
+			playerManager[iIndexOld_needingMove].transform.localPosition = v3PosIdle;
+		}
 		SetActionIdle(iIndexOld_needingMove);
 		ChangeRoleAction();
 		playerManager[num].transform.localPosition = v3PosRole;
@@ -434,7 +437,7 @@ public class Role3D_Evbelio : MonoBehaviour
 		// Clearing the counter id here lets the next ChangeCharacter record a new hero to move
 		// away.
 		iTimeCounterIndex = -1;
-		if (playerManager[iIndexOld_needingMove].GetComponent<PlayerMaterial>() != null)
+		if (playerManager[iIndexOld_needingMove] != null && playerManager[iIndexOld_needingMove].GetComponent<PlayerMaterial>() != null)
 		{
 			playerManager[iIndexOld_needingMove].GetComponent<PlayerMaterial>().RestoreColor();
 		}
@@ -459,7 +462,10 @@ public class Role3D_Evbelio : MonoBehaviour
 		{
 			for (int i = 0; i < playerManager.Length; i++)
 			{
-				playerManager[i].GetComponent<PlayerMaterial>().UseHiddingRate = theFunc;
+				if (playerManager[i] != null)
+				{
+					playerManager[i].GetComponent<PlayerMaterial>().UseHiddingRate = theFunc;
+				}
 			}
 		}
 		else
