@@ -128,7 +128,7 @@ public class SoundManager : MonoBehaviour
     /// </summary>
     private IEnumerator PlayBackMusic(string back, bool isLoop, bool isReplay, float volume = 1f)
     {
-        if (strCurrentBack.Equals(back) && (audioBack != null) && audioBack.isPlaying && !isReplay)
+        if (strCurrentBack.Equals("Sound_" + back) && (audioBack != null) && audioBack.isPlaying && !isReplay)
         {
             yield break;
         }
