@@ -70,12 +70,19 @@ public class SpriteToLabel : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows the sprite instead of the label and turns this script off; Init must have run first or
-    /// sprite is null.
+    /// Shows the sprite instead of the label and turns this script off; the sprite is looked up here
+    /// if Init has not run.
     /// </summary>
     public void SetShowHide()
     {
-        sprite.enabled = true;
+        if (sprite == null)
+        {
+            sprite = GetComponent<UISprite>();
+        }
+        if (sprite != null)
+        {
+            sprite.enabled = true;
+        }
         if (label != null)
         {
             label.enabled = false;
