@@ -39,6 +39,7 @@ public class TeachBLL : MonoBehaviour
     int iGiveMoneyNum;
 
     private List<ButtonInfo> listButtons = new List<ButtonInfo>(); //缓存的Unity按钮的原父节点 待复位
+    private Dictionary<GameObject, Quaternion> dicRotations = new Dictionary<GameObject, Quaternion>(); //3D按钮的原旋转 待复位
 
     ///<summary>
     /// 默认灰度
@@ -339,6 +340,7 @@ public class TeachBLL : MonoBehaviour
         info.position = target.transform.position;
         info.transParent = target.transform.parent;
         listButtons.Add(info);
+        dicRotations[target.gameObject] = target.transform.rotation;
 
         cameraSelf_3D.fieldOfView = target.cameraSelf.fieldOfView;
         cameraSelf_3D.rect = target.cameraSelf.rect;
@@ -416,6 +418,12 @@ public class TeachBLL : MonoBehaviour
             {
                 obj.transform.parent = listButtons[i].transParent;
                 obj.transform.position = listButtons[i].position;
+                Quaternion rot;
+                if (dicRotations.TryGetValue(obj, out rot))
+                {
+                    obj.transform.rotation = rot;
+                    dicRotations.Remove(obj);
+                }
 
                 // Toggling keeps the object's current active state while still forcing the NGUI
                 // refresh.
