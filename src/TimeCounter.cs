@@ -237,6 +237,7 @@ public class TimeCounter : MonoBehaviour
 
 		if (target != null)
 		{
+			listDeleBuffer.Remove(target);
 			target.AddTime(needTime, delegateEvent, listParam);
 			return key;
 		}
@@ -265,6 +266,7 @@ public class TimeCounter : MonoBehaviour
 
 		if (target != null)
 		{
+			listDeleBuffer.Remove(target);
 			target.AddTime(needTime, delegateEvent, listParam);
 		}
 		else
@@ -333,6 +335,7 @@ public class TimeCounter : MonoBehaviour
 		TimeData target = listData.FirstOrDefault(n => n.attrIndex == key);
 		if (target != null)
 		{
+			listDeleBuffer.Remove(target);
 			target.SetTime(needTime, delegateEvent, listParam);
 			return key;
 		}
