@@ -165,7 +165,7 @@ public class TimeData
 	
 	public void Pause()
 	{
-		if (isForeverRun)
+		if (isForeverRun || isPause)
 		{
 			return;
 		}
