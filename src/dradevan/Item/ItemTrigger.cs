@@ -216,7 +216,7 @@ namespace dradevan.Item
 						if (itemNode.isLockHurt)
 							return;
 						PlayerManager.ins.playerCount.ItemTrigger_AddTime((int)enumTriggerCountType);
-						itemNode.ShowHideMissionTarget(false);
+						LockHurtAndHideMissionTarget();
 						return;
 					case Enum_ItemTriggerType.ItemFly_WhenLarge:
 						if (PlayerManager.ins.playerBuff.bLarger)
