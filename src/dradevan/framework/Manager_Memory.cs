@@ -214,8 +214,8 @@ namespace dradevan.framework
         public Object GetBundleMainAsset(string bundleName)
         {
             AssetBundle bundle = GetRes(bundleName);
-            // Throws when the bundle is not loaded, because GetRes then returns null.
-            return bundle.mainAsset;
+            // Returns null when the bundle is not loaded, because GetRes then returns null.
+            return bundle != null ? bundle.mainAsset : null;
         }
 
         public Object GetObjectFromBundle(string bundleName, string objName)
