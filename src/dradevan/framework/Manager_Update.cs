@@ -39,7 +39,13 @@ namespace dradevan.framework
                     }
                     else
                     {
+                        int countBefore = listUpdatable.Count;
                         node.objInterface._UpdateMethod_Call();
+                        // Nodes added below this one during its update shift it upward.
+                        if (listUpdatable.Count != countBefore)
+                        {
+                            i = listUpdatable.IndexOf(node);
+                        }
                     }
                 }
             }
