@@ -550,7 +550,7 @@ namespace dradevan.framework
         public LuaFramework_BLL LoadView(string viewName, object[] arrayParam, LuaFramework_BLL.Delegate_SendBackData dele)
         {
             object[] objArray = AppTools.CallLuaFunction("GameLib", "GetViewData", viewName);
-            if (objArray == null || objArray.Length == 0)
+            if (objArray == null || objArray.Length == 0 || objArray[0] == null)
             {
                 Print.coutForce("Can not get view data!~ " + viewName, Enum_Cout_Type.Error, Enum_Author.BJ, null);
                 return null;
