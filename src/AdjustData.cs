@@ -70,7 +70,7 @@ public class AdjustData : MonoBehaviour
 	// A max combo at 20 hits (PlayerManager shows combos from 4 on).
 	public int iCombat_Max = 20;
 
-	// A revive tops the endless clock up to 10 s (Job_BaiLan's example, and the gesture mode's +10).
+	// A revive tops the endless clock up to 10 s (TimeData_Low_CS's example, and the gesture mode's +10).
 	public int iEndlessReviveTime = 10;
 
 	// Score of a coin and of an energy bean.
