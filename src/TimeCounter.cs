@@ -285,7 +285,7 @@ public class TimeCounter : MonoBehaviour
 	/// <summary>
 	/// This always creates a new timer and returns -1 if needTime is too short.
 	/// </summary>
-	public static int AddTimeData(float needTime, TimeData.TimeOut delegateEvent, List<object> listParam, bool needPause, bool ignoreTimeScale)
+	public static int AddTimeData(float needTime, TimeData.TimeOut delegateEvent, List<object> listParam, bool needPause, bool useScaledTime)
 	{
 		//时间太短的，直接忽略
 		if (needTime < 0.00001f)
@@ -293,7 +293,7 @@ public class TimeCounter : MonoBehaviour
 			return -1;
 		}
 
-		TimeData target = GetTimeData(needTime, delegateEvent, listParam, needPause, ignoreTimeScale);
+		TimeData target = GetTimeData(needTime, delegateEvent, listParam, needPause, useScaledTime);
 		return target.attrIndex;
 	}
 
@@ -302,7 +302,7 @@ public class TimeCounter : MonoBehaviour
 		TimeData target = GetTimeDataByKey(key);
 		if (target != null)
 		{
-			target.attrIgnoreTimeScale = !ignoreTimeScale;
+			target.attrUseScaledTime = !ignoreTimeScale;
 		}
 	}
 
@@ -346,19 +346,19 @@ public class TimeCounter : MonoBehaviour
 	/// <summary>
 	/// The key is taken before iIndex advances, so the first timer gets 1000.
 	/// </summary>
-	static TimeData GetTimeData(float needTime, TimeData.TimeOut delegateEvent, List<object> listParam, bool needPause, bool ignoreTimeScale, string name)
+	static TimeData GetTimeData(float needTime, TimeData.TimeOut delegateEvent, List<object> listParam, bool needPause, bool useScaledTime, string name)
 	{
 		TimeData target = null;
 		if (listDataBuffer.Count > 0)
 		{
 			int index = listDataBuffer.Count - 1;
 			target = listDataBuffer[index];
-			target.Set(needTime, delegateEvent, listParam, iIndex, needPause, ignoreTimeScale, name);
+			target.Set(needTime, delegateEvent, listParam, iIndex, needPause, useScaledTime, name);
 			listDataBuffer.RemoveAt(index);
 		}
 		else
 		{
-			target = new TimeData(needTime, delegateEvent, listParam, iIndex, needPause, ignoreTimeScale, name);
+			target = new TimeData(needTime, delegateEvent, listParam, iIndex, needPause, useScaledTime, name);
 		}
 
 		iIndex = GetNextIndex();
@@ -367,19 +367,19 @@ public class TimeCounter : MonoBehaviour
 		return target;
 	}
 
-	static TimeData GetTimeData(float needTime, TimeData.TimeOutWithKey delegateEvent, List<object> listParam, bool needPause, bool ignoreTimeScale)
+	static TimeData GetTimeData(float needTime, TimeData.TimeOutWithKey delegateEvent, List<object> listParam, bool needPause, bool useScaledTime)
 	{
 		TimeData target = null;
 		if (listDataBuffer.Count > 0)
 		{
 			int index = listDataBuffer.Count - 1;
 			target = listDataBuffer[index];
-			target.Set(needTime, delegateEvent, listParam, iIndex, needPause, ignoreTimeScale, null);
+			target.Set(needTime, delegateEvent, listParam, iIndex, needPause, useScaledTime, null);
 			listDataBuffer.RemoveAt(index);
 		}
 		else
 		{
-			target = new TimeData(needTime, delegateEvent, listParam, iIndex, needPause, ignoreTimeScale, null);
+			target = new TimeData(needTime, delegateEvent, listParam, iIndex, needPause, useScaledTime, null);
 		}
 		
 		iIndex = GetNextIndex();
@@ -388,19 +388,19 @@ public class TimeCounter : MonoBehaviour
 		return target;
 	}
 
-	static TimeData GetTimeData(float needTime, TimeData.TimeOut delegateEvent, List<object> listParam, bool needPause, bool ignoreTimeScale)
+	static TimeData GetTimeData(float needTime, TimeData.TimeOut delegateEvent, List<object> listParam, bool needPause, bool useScaledTime)
 	{
 		TimeData target = null;
 		if (listDataBuffer.Count > 0)
 		{
 			int index = listDataBuffer.Count - 1;
 			target = listDataBuffer[index];
-			target.Set(needTime, delegateEvent, listParam, iIndex, needPause, ignoreTimeScale, null);
+			target.Set(needTime, delegateEvent, listParam, iIndex, needPause, useScaledTime, null);
 			listDataBuffer.RemoveAt(index);
 		}
 		else
 		{
-			target = new TimeData(needTime, delegateEvent, listParam, iIndex, needPause, ignoreTimeScale, null);
+			target = new TimeData(needTime, delegateEvent, listParam, iIndex, needPause, useScaledTime, null);
 		}
 
 		iIndex = GetNextIndex();

@@ -24,7 +24,7 @@ public class TimeData
 	
 	private bool isPause = false;
 	private bool isNeedPause = false;
-	private bool ignoreTimeScale = false;
+	private bool useScaledTime = false;
 	private bool isRepeat = false; //是否重复执行
 	private int iRepeatTime = 0;
 	private int iRepeatTime_Release = 0;
@@ -35,14 +35,14 @@ public class TimeData
 	private string strCounterName = string.Empty;
 
 	//用于帧相关的计时器
-	public TimeData(float needTime, TimeData.TimeOutWithKey delegateEvent, List<object> listParam, int index, bool needPause, bool ignoreTimeScale, string name = null)
+	public TimeData(float needTime, TimeData.TimeOutWithKey delegateEvent, List<object> listParam, int index, bool needPause, bool useScaledTime, string name = null)
 	{
-		Set(needTime, delegateEvent, listParam, index, needPause, ignoreTimeScale, name);
+		Set(needTime, delegateEvent, listParam, index, needPause, useScaledTime, name);
 	}
 
-	public TimeData(float needTime, TimeData.TimeOut delegateEvent, List<object> listParam, int index, bool needPause, bool ignoreTimeScale, string name = null)
+	public TimeData(float needTime, TimeData.TimeOut delegateEvent, List<object> listParam, int index, bool needPause, bool useScaledTime, string name = null)
 	{
-		Set(needTime, delegateEvent, listParam, index, needPause, ignoreTimeScale, name);
+		Set(needTime, delegateEvent, listParam, index, needPause, useScaledTime, name);
 	}
 
 	public float attrTakenTime
@@ -93,15 +93,15 @@ public class TimeData
 		}
 	}
 
-	public bool attrIgnoreTimeScale
+	public bool attrUseScaledTime
 	{
 		get
 		{
-			return ignoreTimeScale;
+			return useScaledTime;
 		}
 		set
 		{
-			ignoreTimeScale = value;
+			useScaledTime = value;
 		}
 	}
 
@@ -110,15 +110,15 @@ public class TimeData
 		strCounterName = name;
 	}
 	
-	public void Set(float needTime, TimeData.TimeOut delegateEvent, List<object> listParam, int index, bool needPause, bool ignoreTimeScale, string name = null)
+	public void Set(float needTime, TimeData.TimeOut delegateEvent, List<object> listParam, int index, bool needPause, bool useScaledTime, string name = null)
 	{
-		Set(needTime, listParam, index, needPause, ignoreTimeScale, name);
+		Set(needTime, listParam, index, needPause, useScaledTime, name);
 		OnTimeOut = delegateEvent;
 	}
 
-	public void Set(float needTime, TimeData.TimeOutWithKey delegateEvent, List<object> listParam, int index, bool needPause, bool ignoreTimeScale, string name = null)
+	public void Set(float needTime, TimeData.TimeOutWithKey delegateEvent, List<object> listParam, int index, bool needPause, bool useScaledTime, string name = null)
 	{
-		Set(needTime, listParam, index, needPause, ignoreTimeScale, name);
+		Set(needTime, listParam, index, needPause, useScaledTime, name);
 		OnTimeOutWithKey = delegateEvent;
 	}
 
@@ -126,12 +126,12 @@ public class TimeData
 	/// This fully resets timing and the pause state. Callbacks and repeat data are left to the
 	/// callers.
 	/// </summary>
-	void Set(float needTime, List<object> listParam, int index, bool needPause, bool ignoreTimeScale, string name = null)
+	void Set(float needTime, List<object> listParam, int index, bool needPause, bool useScaledTime, string name = null)
 	{
 		//记录下索引
 		iIndex = index;
 
-		this.ignoreTimeScale = ignoreTimeScale;
+		this.useScaledTime = useScaledTime;
 
 		//记录起始时间
 		fStartTime = GetTime();
@@ -264,7 +264,7 @@ public class TimeData
 	
 	float GetTime()
 	{
-		return ignoreTimeScale ? Time.time : Time.realtimeSinceStartup;
+		return useScaledTime ? Time.time : Time.realtimeSinceStartup;
 	}
 	
 	/// <summary>
