@@ -395,7 +395,7 @@ public class Active_Data_Static {
     ///  判断活动状态返回true开启，返回false不开启
     /// </summary>
     public bool IsHaveActivity_Data(ActivityData.EActivityID act) {
-        bool bHave108 = false;
+        bool bHave = false;
         for (int i = List_Active_ser.Count - 1; i >= 0; i--) {
             if (active_seconds[i] <= 0) {
                 //活动时间结束
@@ -408,7 +408,7 @@ public class Active_Data_Static {
                         //星光因为强制刷新，必须此处不可以判断
                     }
                     else {
-                        bHave108 = true;
+                        bHave = true;
                     }
 
                     break;
@@ -416,14 +416,14 @@ public class Active_Data_Static {
             }
         }
 
-        return bHave108;
+        return bHave;
     }
 
     /// <summary>
     /// 判断等级界面的按钮活动状态返回true开启，返回false不开启
     /// </summary>
     public bool IsHaveActivity_Data_InList() {
-        bool bHave108 = false;
+        bool bHave = false;
 
         // This reports whether any timed activity other than 106 is live. Expired slots are also
         // clamped to 0 on the way.
@@ -439,7 +439,7 @@ public class Active_Data_Static {
                 }
                 else {
                     if (List_Active_ser[i] == k) {
-                        bHave108 = true;
+                        bHave = true;
                         break;
                     }
                 }
@@ -447,7 +447,7 @@ public class Active_Data_Static {
         }
 
 
-        return bHave108;
+        return bHave;
     }
 
     /// <summary>
