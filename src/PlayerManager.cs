@@ -396,7 +396,7 @@ public partial class PlayerManager : MonoBehaviour
             fSumStraightDis = value;
             if (fRunDistance_Sum >= 10.0f)
             {
-                GameMainBLL_Evbelio.instance.action_OnAddScoreByDistance((int)10);
+                GameMainBLL_Evbelio.instance.action_OnAddScoreByDistance(10);
                 fRunDistance_Sum -= 10.0f;
             }
         }

@@ -14,7 +14,7 @@ public class PublicData : EncryptionData
 
     private int iChengJiu = 0;//积分
 
-    private int iAccountLevel = (int)10 + 1; //账号等级
+    private int iAccountLevel = 10 + 1; //账号等级
     private int iAccountExp = 0; //账号经验
 
     private int iHappyEndlessTime = 0;//无尽模式时间
