@@ -224,15 +224,7 @@ public class QTEViewBLL : MonoBehaviour
 	/// </summary>
 	public void Close_view_all()
 	{
-		if (state == Enum_QTEState.None)
-		{
-			return;
-		}
-		if (state != Enum_QTEState.End)
-		{
-			Judge(false);
-		}
-		CloseView();
+		Close_View_JLY();
 	}
 
 	public void Pause()
