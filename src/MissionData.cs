@@ -730,6 +730,7 @@ public class MissionData
                             // A fresh CollectData is created, and the progress string below fills
                             // it. Without a progress key, missions resume at zero.
                             item.dataMission = new CollectData();
+                            AddCollectDataToList(item.dataMission);
                             arrCurrentMissionData[i] = item;
                         }
                     }
@@ -754,8 +755,7 @@ public class MissionData
                         if (item != null)
                         {
                             item.ParseMissionSaveData(arrData[i]);
-                            // Progress objects are only registered here, so loaded missions
-                            // receive counts only if the progress key existed.
+                            // Already registered when its slot was filled; a second add is ignored.
                             AddCollectDataToList(item.dataMission);
                         }
                     }

@@ -58,6 +58,10 @@ namespace Game.Tests
 		public void JumpsFinishTheDaysJumpMissionAndTheWinSavesItAsTheStagesStar()
 		{
 			BootToMenu();
+			// The device ends the process without the quit's save: the day's missions, loaded on the next launch
+			// without their progress, still count.
+			PlayerPrefs.Save();
+			BootToMenu();
 			MissionCondition jumps = GodBLL.missionData.arrCurrentMissionData[0];
 			Assert.Equal("跳跃30次", jumps.strDescription);
 			EnterStage("Stage13");
