@@ -474,11 +474,11 @@ public class MissionData
         {
             return null;
         }
-        // Wraps past the end of a tier back to position 0, which is the filler "0" row. That
-        // position resolves to a mission only if one has iID 0. Otherwise the method returns null.
+        // Wraps past the end of a tier back to position 1, the first real row (position 0 is the
+        // filler "0" row).
         if (index >= index_mission_num_max[missionLevel])
         {
-            index = 0;
+            index = 1;
         }
         // The wrapped position is kept and saved, so the next refresh continues from it.
         index_mission_order[missionLevel] = index;

@@ -96,8 +96,8 @@ namespace Game.Tests
 			Assert.Equal(1001, GodBLL.missionData.arrCurrentMissionData[0].iID);
 			Assert.Equal("2|2|2", PlayerPrefs.GetString("KeyMissionID_Order"));
 
-			// The next day is that of the last row (4) of the order; the one after, position 0; then row 1 again.
-			int[] expected = { 1004, 0, 1001 };
+			// The next day is that of the last row (4) of the order; the one after, row 1 again.
+			int[] expected = { 1004, 1001 };
 			PlayerPrefs.SetString("KeyMissionID_Order", "4|4|4");
 			foreach (int id in expected)
 			{

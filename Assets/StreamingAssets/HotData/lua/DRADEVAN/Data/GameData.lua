@@ -41,7 +41,6 @@ GameData = {
 	-- SingleStageOrAddUp (1 adds up over runs), DifficultyLevel, RefreshTime (diamonds to skip),
 	-- AchievePoint (coins to skip). "" leaves a cell at its default.
 	BaseData_Mission = {
-		{ "0", "跳跃", "跳跃20次", "91", "20", "", "0", "", "1-100", "0", "100", "", "0", "1", "1", "5", "200" },
 		{ "1001", "跳跃", "跳跃30次", "91", "30", "", "0", "", "1-100", "0", "200", "", "0", "1", "1", "5", "300" },
 		{ "1002", "下滑", "下滑30次", "92", "30", "", "1", "", "1-100", "0", "200", "", "0", "1", "1", "5", "300" },
 		{ "1003", "收集金币", "收集200个金币", "93", "200", "17", "", "", "1-100", "0", "300", "", "0", "1", "1", "5", "300" },
@@ -56,7 +55,7 @@ GameData = {
 		{ "3004", "吃加速", "吃到加速5次", "29", "5", "", "", "", "1-100", "5", "500", "20009*2", "0", "1", "3", "20", "1000" },
 	},
 	-- The daily order: row n gives the missions of day n for the three tiers (easy, medium, hard).
-	-- Past the last row the order wraps to position 0, whose mission id is 0.
+	-- Past the last row the order starts again at row 1.
 	BaseData_MissionIndex = {
 		{ "1001", "2001", "3001" },
 		{ "1002", "2002", "3002" },
