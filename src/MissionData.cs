@@ -257,8 +257,11 @@ public class MissionData
         dataChengJiu = new CollectData();
         listUpdate = new List<CollectData>();
         AddCollectDataToList(dataChengJiu);
+        dataStageStar = new CollectData();
+        AddCollectDataToList(dataStageStar);
         InitMissionData();
         InitChengJiuData();
+        InitStageStar();
         GC.Collect();//释放掉已经释放掉的内存
     }
 

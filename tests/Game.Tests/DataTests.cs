@@ -22,6 +22,15 @@ namespace Game.Tests
 			Assert.Null(LuaTools.GetItemData(30025));
 
 			Assert.Equal("130", GodBLL.publicData.List_JiangLi_Stage[3].strStageStarData[(int)Enum_StageStar.TimeSecond]);
+
+			// Stage 13's star conditions (two magnets, 30 beans, a clear at full health) count what the game counts.
+			// (On the menu of a fresh process: no stage entered yet.)
+			ConstValue.isInStage = false;
+			ConstValue.iStageIndex = 13;
+			GodBLL.missionData.InitStar();
+			GodBLL.missionData.AddOtherCount(CollectData.Enum_CountType.FullHpClearStageTime, 1);
+			Assert.Equal("0/2", GodBLL.missionData.GetStageStarState(0));
+			Assert.Equal("1/1", GodBLL.missionData.GetStageStarState(2));
 		}
 
 		[Fact]
