@@ -363,11 +363,11 @@ public class ME_MoneyList : MonoBehaviour
 		nodeElement.Attributes.Append(attribute);
 
 		attribute = doc.CreateAttribute("fBaseLength");
-		attribute.Value = this.fBaseLength.ToString();
+		attribute.Value = this.fBaseLength.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		nodeElement.Attributes.Append(attribute);
 
 		attribute = doc.CreateAttribute("fHeight");
-		attribute.Value = this.fHeight.ToString();
+		attribute.Value = this.fHeight.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		nodeElement.Attributes.Append(attribute);
 
 		attribute = doc.CreateAttribute("Enum_ListType");
@@ -375,19 +375,19 @@ public class ME_MoneyList : MonoBehaviour
 		nodeElement.Attributes.Append(attribute);
 
 		attribute = doc.CreateAttribute("fScaleOfLength");
-		attribute.Value = this.fScaleOfLength.ToString();
+		attribute.Value = this.fScaleOfLength.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		nodeElement.Attributes.Append(attribute);
 
 		attribute = doc.CreateAttribute("fPtControl2");
-		attribute.Value = this.fPtControl2.ToString();
+		attribute.Value = this.fPtControl2.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		nodeElement.Attributes.Append(attribute);
 
 		attribute = doc.CreateAttribute("fPtControl3");
-		attribute.Value = this.fPtControl3.ToString();
+		attribute.Value = this.fPtControl3.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		nodeElement.Attributes.Append(attribute);
 
 		attribute = doc.CreateAttribute("fHorizonMove");
-		attribute.Value = this.fHorizonMove.ToString();
+		attribute.Value = this.fHorizonMove.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		nodeElement.Attributes.Append(attribute);
 
 		root.AppendChild(nodeElement);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml;
@@ -67,10 +68,15 @@ namespace Game.Tests
 			// The stage's coin count takes its eight coins once each.
 			Assert.Equal(8, GodBLL.iJinBi_InStage);
 
-			// Its XML, read into another arc of the pool, lays out the same row and writes the same XML.
+			// Its XML, written on a device whose decimal separator is a comma, read into another arc of the pool,
+			// lays out the same row and writes the same XML.
 			var doc = new XmlDocument();
 			XmlElement saved = doc.CreateElement("Stage");
-			arc.Serialize(doc, saved);
+			CultureInfo culture = CultureInfo.CurrentCulture, comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+			comma.NumberFormat.NumberDecimalSeparator = ",";
+			CultureInfo.CurrentCulture = comma;
+			try { arc.Serialize(doc, saved); }
+			finally { CultureInfo.CurrentCulture = culture; }
 			ItemNode copyNode = ItemManager.CreateSingleItem("Item_Group");
 			ME_MoneyList copy = copyNode.GetComponent<ME_MoneyList>();
 			copy.Deserialize((XmlElement)saved.FirstChild, 1.15f);
