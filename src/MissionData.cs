@@ -758,8 +758,6 @@ public class MissionData
                         if (item != null)
                         {
                             item.ParseMissionSaveData(arrData[i]);
-                            // Already registered when its slot was filled; a second add is ignored.
-                            AddCollectDataToList(item.dataMission);
                         }
                     }
                 }
